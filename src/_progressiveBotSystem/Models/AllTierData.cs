@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace _progressiveBotSystem.Models
+{
+    public record AllTierData
+    {
+        /// <summary>
+        /// Must be set at creation; record equality compares this dictionary by reference.
+        /// </summary>
+        public required Dictionary<int, TierInnerData> Tiers { get; set; }
+    }
+}
