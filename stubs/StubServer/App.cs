@@ -35,7 +35,7 @@ public class Routes : ComponentBase
     {
         builder.OpenComponent<Router>(0);
         builder.AddComponentParameter(1, nameof(Router.AppAssembly), typeof(ProgressiveBotSystem.Web.Shared.MainLayout).Assembly);
-        builder.AddComponentParameter(2, nameof(Router.Found), (RenderFragment<RouteData>)(routeData => found =>
+        builder.AddComponentParameter(2, nameof(Router.Found), (RenderFragment<Microsoft.AspNetCore.Components.RouteData>)(routeData => found =>
         {
             found.OpenComponent<RouteView>(0);
             found.AddComponentParameter(1, nameof(RouteView.RouteData), routeData);

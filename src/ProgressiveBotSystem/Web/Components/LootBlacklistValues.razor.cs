@@ -5,6 +5,7 @@ using ProgressiveBotSystem.Web.Core;
 using System.Collections.Generic;
 
 namespace ProgressiveBotSystem.Web.Components;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public partial class LootBlacklistValues : ComponentBase
 {

@@ -15,6 +15,7 @@ using SPTarkov.Server.Core.Models.Common;
 using SPTarkov.Server.Core.Models.Eft.Common.Tables;
 
 namespace ProgressiveBotSystem.Web.Shared;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public class MainLayout : LayoutComponentBase, IAsyncDisposable
 {

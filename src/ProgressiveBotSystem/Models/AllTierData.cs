@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace _progressiveBotSystem.Models
+namespace ProgressiveBotSystem.Models
 {
     public record AllTierData
     {

@@ -1,6 +1,6 @@
 using Microsoft.AspNetCore.Components;
 
-namespace _progressiveBotSystem.Web.Shared;
+namespace ProgressiveBotSystem.Web.Shared;
 
 /// <summary>
 /// The layout attribute only takes effect when this component is reached as a routed page. Rendered
