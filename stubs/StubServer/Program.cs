@@ -7,6 +7,8 @@ using SPTarkov.Server.Core.DI;
 using StubServer;
 
 var builder = WebApplication.CreateBuilder(args);
+// Serve the static assets of MudBlazor, the framework and the mod from the build output, in any environment.
+builder.WebHost.UseStaticWebAssets();
 var assemblies = new[] { typeof(InjectableAttribute).Assembly, typeof(ProgressiveBotSystem.Web.Shared.MainLayout).Assembly };
 foreach (var type in assemblies.SelectMany(a => a.GetTypes()))
 {
