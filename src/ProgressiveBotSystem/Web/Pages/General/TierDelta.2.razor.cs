@@ -4,9 +4,8 @@ using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
-[Layout(typeof(MainLayout))]
-[Route("/progressivebotsystem/tierdelta")]
 public partial class TierDelta
 {
     /// <summary>

@@ -144,10 +144,10 @@ public partial class TierDelta : ComponentBase
                                 // is what stops Default from also being drawn.
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    // The pendingChanges key is the backing-field name as a
-                                    // string. It must match the name that MainLayout records, or
+                                    // The pendingChanges key is the property name as a
+                                    // string. It must match the name that its setter records, or
                                     // Undo never appears for this row.
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomEnabled"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomEnabled"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(79);
                                         __builder7.AddComponentParameter(80, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomEnabled));
@@ -270,7 +270,7 @@ public partial class TierDelta : ComponentBase
                                     // One Undo button covers both fields of the tier. It shows if
                                     // either Min or Max is pending, and UndoTierDeltaCustomTier1
                                     // is expected to restore both.
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier1Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier1Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier1Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier1Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(145);
                                         __builder7.AddComponentParameter(146, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier1));
@@ -378,7 +378,7 @@ public partial class TierDelta : ComponentBase
                                 {
                                     // Same pattern as tier 1: either pending field shows Undo for
                                     // the tier.
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier2Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier2Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier2Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier2Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(211);
                                         __builder7.AddComponentParameter(212, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier2));
@@ -480,7 +480,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(276, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier3Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier3Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier3Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier3Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(277);
                                         __builder7.AddComponentParameter(278, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier3));
@@ -581,7 +581,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(342, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier4Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier4Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier4Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier4Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(343);
                                         __builder7.AddComponentParameter(344, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier4));
@@ -682,7 +682,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(408, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier5Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier5Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier5Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier5Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(409);
                                         __builder7.AddComponentParameter(410, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier5));
@@ -783,7 +783,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(474, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier6Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier6Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier6Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier6Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(475);
                                         __builder7.AddComponentParameter(476, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier6));
@@ -884,7 +884,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(540, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier7Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomTier7Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier7Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomTier7Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(541);
                                         __builder7.AddComponentParameter(542, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomTier7));
@@ -1030,9 +1030,9 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(626, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    // The Undo key for the Scav toggle is its own backing-field
+                                    // The Undo key for the Scav toggle is its own property
                                     // name, kept separate from the AI toggle's key.
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavEnabled"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavEnabled"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(627);
                                         __builder7.AddComponentParameter(628, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavEnabled));
@@ -1136,7 +1136,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(692, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier1Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier1Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier1Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier1Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(693);
                                         __builder7.AddComponentParameter(694, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier1));
@@ -1246,7 +1246,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(758, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier2Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier2Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier2Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier2Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(759);
                                         __builder7.AddComponentParameter(760, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier2));
@@ -1351,7 +1351,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(824, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier3Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier3Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier3Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier3Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(825);
                                         __builder7.AddComponentParameter(826, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier3));
@@ -1456,7 +1456,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(890, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier4Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier4Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier4Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier4Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(891);
                                         __builder7.AddComponentParameter(892, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier4));
@@ -1561,7 +1561,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(956, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier5Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier5Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier5Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier5Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(957);
                                         __builder7.AddComponentParameter(958, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier5));
@@ -1666,7 +1666,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(1022, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier6Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier6Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier6Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier6Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(1023);
                                         __builder7.AddComponentParameter(1024, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier6));
@@ -1772,7 +1772,7 @@ public partial class TierDelta : ComponentBase
                             __builder6.AddAttribute(1088, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder7) => {
                                 if (ProgressiveBotSystem.Web.Shared.MainLayout.AppUndoButtonToggle)
                                 {
-                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier7Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("_tierDeltaCustomScavTier7Max"))
+                                    if (ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier7Min") || ProgressiveBotSystem.Web.Shared.MainLayout.pendingChanges.Contains("TierDeltaCustomScavTier7Max"))
                                     {
                                         __builder7.OpenComponent<MudBlazor.MudButton>(1089);
                                         __builder7.AddComponentParameter(1090, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, UndoTierDeltaCustomScavTier7));
