@@ -6,6 +6,7 @@ using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 #pragma warning disable CA1416
 
 [Layout(typeof(MainLayout))]
