@@ -1,11 +1,204 @@
 using Microsoft.AspNetCore.Components;
-using _progressiveBotSystem.Web.Core;
-using _progressiveBotSystem.Globals;
+using ProgressiveBotSystem.Globals;
+using ProgressiveBotSystem.Web.Core;
+using ProgressiveBotSystem.Web.Shared;
 
-namespace _progressiveBotSystem.Web.Pages.BotSpecific;
+namespace ProgressiveBotSystem.Web.Pages.BotSpecific;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
+[Layout(typeof(MainLayout))]
+[Route("/progressivebotsystem/pmc")]
 public partial class PMC : ComponentBase
 {
+    [CascadingParameter]
+    public MainLayout Layout { get; set; } = null!;
+
+    // Tier 3 Plate Class 2
+    private double _pmc_PlateClass_Tier3_Front_Class2
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["2"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["2"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["2"], nameof(_pmc_PlateClass_Tier3_Front_Class2));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_Back_Class2
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["2"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["2"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["2"], nameof(_pmc_PlateClass_Tier3_Back_Class2));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_LeftSide_Class2
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["2"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["2"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["2"], nameof(_pmc_PlateClass_Tier3_LeftSide_Class2));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_RightSide_Class2
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["2"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["2"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["2"], nameof(_pmc_PlateClass_Tier3_RightSide_Class2));
+        }
+    }
+    // Tier 3 Plate Class 3
+    private double _pmc_PlateClass_Tier3_Front_Class3
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["3"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["3"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["3"], nameof(_pmc_PlateClass_Tier3_Front_Class3));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_Back_Class3
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["3"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["3"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["3"], nameof(_pmc_PlateClass_Tier3_Back_Class3));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_LeftSide_Class3
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["3"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["3"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["3"], nameof(_pmc_PlateClass_Tier3_LeftSide_Class3));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_RightSide_Class3
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["3"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["3"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["3"], nameof(_pmc_PlateClass_Tier3_RightSide_Class3));
+        }
+    }
+    // Tier 3 Plate Class 4
+    private double _pmc_PlateClass_Tier3_Front_Class4
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["4"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["4"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["4"], nameof(_pmc_PlateClass_Tier3_Front_Class4));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_Back_Class4
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["4"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["4"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["4"], nameof(_pmc_PlateClass_Tier3_Back_Class4));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_LeftSide_Class4
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["4"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["4"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["4"], nameof(_pmc_PlateClass_Tier3_LeftSide_Class4));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_RightSide_Class4
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["4"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["4"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["4"], nameof(_pmc_PlateClass_Tier3_RightSide_Class4));
+        }
+    }
+    // Tier 3 Plate Class 5
+    private double _pmc_PlateClass_Tier3_Front_Class5
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["5"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["5"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["5"], nameof(_pmc_PlateClass_Tier3_Front_Class5));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_Back_Class5
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["5"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["5"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["5"], nameof(_pmc_PlateClass_Tier3_Back_Class5));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_LeftSide_Class5
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["5"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["5"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["5"], nameof(_pmc_PlateClass_Tier3_LeftSide_Class5));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_RightSide_Class5
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["5"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["5"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["5"], nameof(_pmc_PlateClass_Tier3_RightSide_Class5));
+        }
+    }
+    // Tier 3 Plate Class 6
+    private double _pmc_PlateClass_Tier3_Front_Class6
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["6"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["6"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["front_plate"]["6"], nameof(_pmc_PlateClass_Tier3_Front_Class6));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_Back_Class6
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["6"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["6"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["6"], nameof(_pmc_PlateClass_Tier3_Back_Class6));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_LeftSide_Class6
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["6"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["6"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["6"], nameof(_pmc_PlateClass_Tier3_LeftSide_Class6));
+        }
+    }
+    private double _pmc_PlateClass_Tier3_RightSide_Class6
+    {
+        get { return ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["6"]; }
+        set
+        {
+            ModConfig.Config.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["6"] = value;
+            Utils.UpdateView(value, ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["6"], nameof(_pmc_PlateClass_Tier3_RightSide_Class6));
+        }
+    }
+
     /// <summary>
     /// Each restore goes through the property setter rather than writing ModConfig.Config directly,
     /// so every value also reaches Utils.UpdateView and the page refreshes along with the live
