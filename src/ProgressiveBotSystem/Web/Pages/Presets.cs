@@ -146,8 +146,7 @@ public class Presets : ComponentBase
                             grid.AddAttribute(84, "ChildContent", (RenderFragment)(item =>
                             {
                                 // Undo takes priority over Default; the button is keyed on
-                                // pending-change entries named "_presetEnable" and "_presetName",
-                                // not on the nameof values passed to UpdateView.
+                                // pending-change entries named "_presetEnable" and "_presetName".
                                 if (MainLayout.AppUndoButtonToggle &&
                                     (MainLayout.pendingChanges.Contains("_presetEnable") || MainLayout.pendingChanges.Contains("_presetName")))
                                 {
@@ -332,9 +331,9 @@ public class Presets : ComponentBase
                 PresetName = string.Empty;
             }
             ModConfig.Config.UsePreset = value;
-            // Each change is compared with the original config value, using the property name as
-            // its key, to track pending changes for the undo button.
-            Core.Utils.UpdateView(value, ModConfig.OriginalConfig.UsePreset, nameof(PresetEnable));
+            // Each change is compared with the original config value, under the key the undo button
+            // and MainLayout look for, to track pending changes.
+            Core.Utils.UpdateView(value, ModConfig.OriginalConfig.UsePreset, "_presetEnable");
         }
     }
     private string PresetName
@@ -343,7 +342,7 @@ public class Presets : ComponentBase
         set
         {
             ModConfig.Config.PresetName = value;
-            Core.Utils.UpdateView(value, ModConfig.OriginalConfig.PresetName, nameof(PresetName));
+            Core.Utils.UpdateView(value, ModConfig.OriginalConfig.PresetName, "_presetName");
         }
     }
     // UNDO BUTTON STUFF
