@@ -38,6 +38,9 @@ public class MudSliderChildTT : ComponentBase
     [Parameter]
     public bool Disabled { get; set; }
 
+    [Parameter] public bool HasPendingChanges { get; set; }
+    [Parameter] public bool IsNonDefault { get; set; }
+
     /// <summary>
     /// The last cell is an empty 1-column placeholder. It stands where the undo/default variant
     /// shows its button, keeping columns aligned.

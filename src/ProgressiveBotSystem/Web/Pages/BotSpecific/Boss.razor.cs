@@ -9,6 +9,7 @@ using globals = ProgressiveBotSystem.Globals;
 
 
 namespace ProgressiveBotSystem.Web.Pages.BotSpecific;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 /// <summary>
 /// Routable settings page for boss bots. Every control reads and writes the live config and

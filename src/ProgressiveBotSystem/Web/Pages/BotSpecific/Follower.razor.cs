@@ -5,6 +5,7 @@ using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Web.Pages.BotSpecific;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 [Route("/progressivebotsystem/follower")]
 [Layout(typeof(MainLayout))]

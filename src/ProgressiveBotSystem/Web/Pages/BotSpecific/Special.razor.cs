@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 
 namespace ProgressiveBotSystem.Web.Pages.BotSpecific;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 [Layout(typeof(MainLayout))]
 [Route("/progressivebotsystem/special")]
