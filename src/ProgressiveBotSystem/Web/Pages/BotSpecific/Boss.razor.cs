@@ -181,7 +181,7 @@ public class Boss : ComponentBase
                         grid.OpenComponent<MudSwitchTT>(91);
                         grid.AddComponentParameter(92, "Label", "Skip Backplate When Missing Front Plate");
                         grid.AddComponentParameter(93, "TooltipText", "Will skip backplates when the front plate is missing, if they had one it would be in the front right?");
-                        grid.AddComponentParameter(94, "HasPendingChanges", MainLayout.pendingChanges.Contains(nameof(SkipBackPlateIfMissingFrontPlate)));
+                        grid.AddComponentParameter(94, "HasPendingChanges", MainLayout.pendingChanges.Contains("Boss" + nameof(SkipBackPlateIfMissingFrontPlate)));
                         grid.AddComponentParameter(95, "IsNonDefault", SkipBackPlateIfMissingFrontPlate);
                         grid.AddComponentParameter(96, "OnUndo", EventCallback.Factory.Create(this, UndoSkipBackPlateIfMissingFrontPlate));
                         grid.AddComponentParameter(97, "OnDefault", EventCallback.Factory.Create(this, DefaultSkipBackPlateIfMissingFrontPlate));
@@ -192,7 +192,7 @@ public class Boss : ComponentBase
                         grid.OpenComponent<MudSwitchTT>(100);
                         grid.AddComponentParameter(101, "Label", "Limit Plate Class to Front Plate");
                         grid.AddComponentParameter(102, "TooltipText", "Tries to limit the plate class of all plates to the class of the front plate, if possible.");
-                        grid.AddComponentParameter(103, "HasPendingChanges", MainLayout.pendingChanges.Contains(nameof(LimitPlateClassToFrontPlateClass)));
+                        grid.AddComponentParameter(103, "HasPendingChanges", MainLayout.pendingChanges.Contains("Boss" + nameof(LimitPlateClassToFrontPlateClass)));
                         grid.AddComponentParameter(104, "IsNonDefault", LimitPlateClassToFrontPlateClass);
                         grid.AddComponentParameter(105, "OnUndo", EventCallback.Factory.Create(this, UndoLimitPlateClassToFrontPlateClass));
                         grid.AddComponentParameter(106, "OnDefault", EventCallback.Factory.Create(this, DefaultLimitPlateClassToFrontPlateClass));
@@ -376,7 +376,7 @@ public class Boss : ComponentBase
                            grid.AddComponentParameter(198, "OnUndo", EventCallback.Factory.Create<string>(this,
                               pos => HandlePlateUndo(tier.KeyPrefix, tier.Config, tier.Original, pos)));
                            grid.AddComponentParameter(199, "OnDefault", EventCallback.Factory.Create<string>(this,
-                              pos => HandlePlateDefault(tier.KeyPrefix, tier.Config, pos, tierDefaults)));
+                              pos => HandlePlateDefault(tier.KeyPrefix, tier.Config, tier.Original, pos, tierDefaults)));
                            grid.CloseComponent();
                         }
                      }));
@@ -457,8 +457,7 @@ public class Boss : ComponentBase
    {
       BossLootEnabled = true;
       BossLootBlacklist.Clear();
-      // The key is added unconditionally, even when the original blacklist was already empty.
-      MainLayout.pendingChanges.Add(nameof(BossLootBlacklist));
+      Utils.UpdateView(BossLootBlacklist, globals.ModConfig.OriginalConfig.BossBots.LootConfig.Blacklist, nameof(BossLootBlacklist));
    }
    #endregion
 
@@ -466,7 +465,7 @@ public class Boss : ComponentBase
 
    /// <summary>
    /// Reroll and topload exclude each other. Setting one forces the other's Enable to the opposite
-   /// value without going through that property, so the other's pending key is not updated.
+   /// value without going through that property, so the other's pending key is updated here too.
    /// </summary>
    private bool BossWeaponAmmunitionRollEnabled
    {
@@ -476,9 +475,10 @@ public class Boss : ComponentBase
          Utils.UpdateView(value, globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable,
             nameof(BossWeaponAmmunitionRollEnabled));
          globals.ModConfig.Config.BossBots.RerollConfig.Enable = value;
-         // This is written straight to config, bypassing BossWeaponToploadEnabled and its
-         // UpdateView.
+         // This is written straight to config, bypassing BossWeaponToploadEnabled, so its key is
+         // updated here.
          globals.ModConfig.Config.BossBots.ToploadConfig.Enable = !value;
+         Utils.UpdateView(!value, globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Enable, nameof(BossWeaponToploadEnabled));
       }
    }
    
@@ -533,6 +533,7 @@ public class Boss : ComponentBase
          globals.ModConfig.Config.BossBots.ToploadConfig.Enable = value;
             // This is the mirror of the line in the reroll setter: topload on forces reroll off.
             globals.ModConfig.Config.BossBots.RerollConfig.Enable = !value;
+            Utils.UpdateView(!value, globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable, nameof(BossWeaponAmmunitionRollEnabled));
 
       }
    }
@@ -593,7 +594,7 @@ public class Boss : ComponentBase
       set
       {
          Utils.UpdateView(value, globals.ModConfig.OriginalConfig.BossBots.SkipBackPlateIfMissingFrontPlate,
-            nameof(SkipBackPlateIfMissingFrontPlate));
+            "Boss" + nameof(SkipBackPlateIfMissingFrontPlate));
          globals.ModConfig.Config.BossBots.SkipBackPlateIfMissingFrontPlate = value;
       }
    }
@@ -614,7 +615,7 @@ public class Boss : ComponentBase
       set
       {
          Utils.UpdateView(value, globals.ModConfig.OriginalConfig.BossBots.LimitPlateClassToFrontPlateClass,
-            nameof(LimitPlateClassToFrontPlateClass));
+            "Boss" + nameof(LimitPlateClassToFrontPlateClass));
          globals.ModConfig.Config.BossBots.LimitPlateClassToFrontPlateClass = value;
       }
    }
@@ -930,13 +931,13 @@ public class Boss : ComponentBase
       MainLayout.TriggerUIRefresh();
    }
    
-   private void HandlePlateDefault(string keyPrefix, Dictionary<string, Dictionary<string, double>> config, string position, Dictionary<string, double> defaults)
+   private void HandlePlateDefault(string keyPrefix, Dictionary<string, Dictionary<string, double>> config, Dictionary<string, Dictionary<string, double>> original, string position, Dictionary<string, double> defaults)
    {
       // Only levels in the defaults are written. Other levels in config keep their current values.
       foreach (var (lvl, val) in defaults)
       {
          config[position][lvl] = val;
-         Utils.UpdateView(val, val, $"{keyPrefix}_{position}_Class{lvl}");
+         Utils.UpdateView(val, original[position][lvl], $"{keyPrefix}_{position}_Class{lvl}");
       }
       MainLayout.TriggerUIRefresh();
    }

@@ -186,7 +186,7 @@ public class Follower : ComponentBase
             grid.OpenComponent<MudSwitchTT>(99);
             grid.AddComponentParameter(100, "Label", "Skip Backplate When Missing Front Plate");
             grid.AddComponentParameter(101, "TooltipText", "Will skip backplates when the front plate is missing, if they had one it would be in the front right?");
-            grid.AddComponentParameter(102, "HasPendingChanges", MainLayout.pendingChanges.Contains("SkipBackPlateIfMissingFrontPlate"));
+            grid.AddComponentParameter(102, "HasPendingChanges", MainLayout.pendingChanges.Contains("FollowerSkipBackPlateIfMissingFrontPlate"));
             grid.AddComponentParameter(103, "IsNonDefault", SkipBackPlateIfMissingFrontPlate);
             grid.AddComponentParameter(104, "OnUndo", EventCallback.Factory.Create(this, UndoSkipBackPlateIfMissingFrontPlate));
             grid.AddComponentParameter(105, "OnDefault", EventCallback.Factory.Create(this, DefaultSkipBackPlateIfMissingFrontPlate));
@@ -197,7 +197,7 @@ public class Follower : ComponentBase
             grid.OpenComponent<MudSwitchTT>(109);
             grid.AddComponentParameter(110, "Label", "Limit Plate Class to Front Plate");
             grid.AddComponentParameter(111, "TooltipText", "Tries to limit the plate class of all plates to the class of the front plate, if possible.");
-            grid.AddComponentParameter(112, "HasPendingChanges", MainLayout.pendingChanges.Contains("LimitPlateClassToFrontPlateClass"));
+            grid.AddComponentParameter(112, "HasPendingChanges", MainLayout.pendingChanges.Contains("FollowerLimitPlateClassToFrontPlateClass"));
             grid.AddComponentParameter(113, "IsNonDefault", LimitPlateClassToFrontPlateClass);
             grid.AddComponentParameter(114, "OnUndo", EventCallback.Factory.Create(this, UndoLimitPlateClassToFrontPlateClass));
             grid.AddComponentParameter(115, "OnDefault", EventCallback.Factory.Create(this, DefaultLimitPlateClassToFrontPlateClass));
@@ -405,8 +405,7 @@ public class Follower : ComponentBase
         FollowerLootEnabled = true;
         
         FollowerLootBlacklist.Clear();
-        // Marked as pending unconditionally, even if the original blacklist was already empty.
-        MainLayout.pendingChanges.Add("FollowerLootBlacklist");
+        Utils.UpdateView(FollowerLootBlacklist, Globals.ModConfig.OriginalConfig.FollowerBots.LootConfig.Blacklist, "FollowerLootBlacklist");
     }
         
     // Weapon Roll/Topload Again
@@ -419,9 +418,9 @@ public class Follower : ComponentBase
             Globals.ModConfig.Config.FollowerBots.RerollConfig.Enable = value;
             // Reroll and topload are kept mutually exclusive: enabling reroll always disables
             // topload, and enabling topload always disables reroll. The cross-write bypasses the
-            // other property's setter, so the other key's pending-change state is not refreshed
-            // here.
+            // other property's setter, so the other key's pending-change state is refreshed here.
             Globals.ModConfig.Config.FollowerBots.ToploadConfig.Enable = !value;
+            Utils.UpdateView(!value, Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Enable, "FollowerWeaponToploadEnabled");
         }
     }
     private int FollowerWeaponAmmunitionRollChance
@@ -472,6 +471,7 @@ public class Follower : ComponentBase
             // topload off turns reroll back on, so exactly one of the two is ever enabled after
             // this setter runs.
             Globals.ModConfig.Config.FollowerBots.RerollConfig.Enable = !value;
+            Utils.UpdateView(!value, Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Enable, "FollowerWeaponAmmunitionRollEnabled");
         }
     }
     private int FollowerWeaponToploadChance
@@ -527,7 +527,7 @@ public class Follower : ComponentBase
         get => Globals.ModConfig.Config.FollowerBots.SkipBackPlateIfMissingFrontPlate;
         set
         {
-            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.FollowerBots.SkipBackPlateIfMissingFrontPlate, "SkipBackPlateIfMissingFrontPlate");
+            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.FollowerBots.SkipBackPlateIfMissingFrontPlate, "FollowerSkipBackPlateIfMissingFrontPlate");
             Globals.ModConfig.Config.FollowerBots.SkipBackPlateIfMissingFrontPlate = value;
         }
     }
@@ -549,7 +549,7 @@ public class Follower : ComponentBase
         get => Globals.ModConfig.Config.FollowerBots.LimitPlateClassToFrontPlateClass;
         set
         {
-            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.FollowerBots.LimitPlateClassToFrontPlateClass, "LimitPlateClassToFrontPlateClass");
+            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.FollowerBots.LimitPlateClassToFrontPlateClass, "FollowerLimitPlateClassToFrontPlateClass");
             Globals.ModConfig.Config.FollowerBots.LimitPlateClassToFrontPlateClass = value;
         }
     }

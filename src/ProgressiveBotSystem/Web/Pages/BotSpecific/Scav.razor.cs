@@ -55,10 +55,7 @@ public partial class Scav : ComponentBase
     {
         ScavLootEnabled = true;
         ScavLootBlacklist.Clear();
-        // Marked pending unconditionally, even when the values already matched the defaults,
-        // because the list change bypasses UpdateView.
-        MainLayout.pendingChanges.Add(nameof(ScavLootEnabled));
-        MainLayout.pendingChanges.Add(nameof(ScavLootBlacklist));
+        Utils.UpdateView(ScavLootBlacklist, ModConfig.OriginalConfig.ScavBots.LootConfig.Blacklist, nameof(ScavLootBlacklist));
     }
 
     private bool ScavWeaponAmmunitionRollEnabled
@@ -68,9 +65,9 @@ public partial class Scav : ComponentBase
             Utils.UpdateView(value, ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable, nameof(ScavWeaponAmmunitionRollEnabled));
             ModConfig.Config.ScavBots.RerollConfig.Enable = value;
             // Reroll and topload are kept mutually exclusive: enabling one always disables the
-            // other. Only the switched property's pending-change key is updated here, so the
-            // opposite switch's key is not touched by this write.
+            // other. The opposite switch's pending-change key is updated with it.
             ModConfig.Config.ScavBots.ToploadConfig.Enable = !value;
+            Utils.UpdateView(!value, ModConfig.OriginalConfig.ScavBots.ToploadConfig.Enable, nameof(ScavWeaponToploadEnabled));
         }
     }
     private int ScavWeaponAmmunitionRollChance
@@ -114,6 +111,7 @@ public partial class Scav : ComponentBase
             // Mirror of the reroll setter: turning toploading on turns rerolling off and the
             // reverse, so at most one of the two is enabled after any write through these setters.
             ModConfig.Config.ScavBots.RerollConfig.Enable = !value;
+            Utils.UpdateView(!value, ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable, nameof(ScavWeaponAmmunitionRollEnabled));
         }
     }
     private int ScavWeaponToploadChance
@@ -510,6 +508,7 @@ public partial class Scav : ComponentBase
     private void HandlePlateDefault(
         string keyPrefix,
         Dictionary<string, Dictionary<string, double>> config,
+        Dictionary<string, Dictionary<string, double>> original,
         string position,
         Dictionary<string, double> defaults)
     {
@@ -518,9 +517,7 @@ public partial class Scav : ComponentBase
         foreach (var (level, value) in defaults)
         {
             config[position][level] = value;
-            // The value is passed as both current and original, so this call never compares
-            // against the loaded config.
-            Utils.UpdateView(value, value, $"{keyPrefix}_{position}_Class{level}");
+            Utils.UpdateView(value, original[position][level], $"{keyPrefix}_{position}_Class{level}");
         }
         MainLayout.TriggerUIRefresh();
     }

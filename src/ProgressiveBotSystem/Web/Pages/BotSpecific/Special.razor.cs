@@ -68,22 +68,14 @@ public partial class Special : ComponentBase
     }
 
     /// <summary>
-    /// Defaults are loot on with an empty blacklist. Both keys are marked pending without comparing
-    /// to the original, so a reset shows as pending even if nothing differs. Contains is checked
-    /// first to avoid adding duplicate keys.
+    /// Defaults are loot on with an empty blacklist; each key is marked pending only if it differs
+    /// from the original.
     /// </summary>
     private void DefaultLoot()
     {
         SpecialLootEnabled = true;
         SpecialLootBlacklist.Clear();
-        if (!MainLayout.pendingChanges.Contains(nameof(SpecialLootEnabled)))
-        {
-            MainLayout.pendingChanges.Add(nameof(SpecialLootEnabled));
-        }
-        if (!MainLayout.pendingChanges.Contains(nameof(SpecialLootBlacklist)))
-        {
-            MainLayout.pendingChanges.Add(nameof(SpecialLootBlacklist));
-        }
+        Utils.UpdateView(SpecialLootBlacklist, Globals.ModConfig.OriginalConfig.SpecialBots.LootConfig.Blacklist, nameof(SpecialLootBlacklist));
     }
 
     private bool SpecialWeaponAmmunitionRollEnabled
@@ -95,8 +87,9 @@ public partial class Special : ComponentBase
             Globals.ModConfig.Config.SpecialBots.RerollConfig.Enable = value;
             // Reroll and topload are kept mutually exclusive: turning one on turns the other off,
             // and turning one off turns the other on. The opposite flag is written directly, not
-            // through its property, so only this property's name is passed to UpdateView here.
+            // through its property, so its key is passed to UpdateView here as well.
             Globals.ModConfig.Config.SpecialBots.ToploadConfig.Enable = !value;
+            Utils.UpdateView(!value, Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Enable, nameof(SpecialWeaponToploadEnabled));
         }
     }
 
@@ -149,6 +142,7 @@ public partial class Special : ComponentBase
             // Mirror of the reroll setter: enabling toploading disables reroll, and disabling it
             // re-enables reroll. There is no state where both are off from this setter alone.
             Globals.ModConfig.Config.SpecialBots.RerollConfig.Enable = !value;
+            Utils.UpdateView(!value, Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Enable, nameof(SpecialWeaponAmmunitionRollEnabled));
         }
     }
 
@@ -204,7 +198,7 @@ public partial class Special : ComponentBase
         get => Globals.ModConfig.Config.SpecialBots.SkipBackPlateIfMissingFrontPlate;
         set
         {
-            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.SpecialBots.SkipBackPlateIfMissingFrontPlate, nameof(SkipBackPlateIfMissingFrontPlate));
+            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.SpecialBots.SkipBackPlateIfMissingFrontPlate, "Special" + nameof(SkipBackPlateIfMissingFrontPlate));
             Globals.ModConfig.Config.SpecialBots.SkipBackPlateIfMissingFrontPlate = value;
         }
     }
@@ -225,7 +219,7 @@ public partial class Special : ComponentBase
         get => Globals.ModConfig.Config.SpecialBots.LimitPlateClassToFrontPlateClass;
         set
         {
-            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.SpecialBots.LimitPlateClassToFrontPlateClass, nameof(LimitPlateClassToFrontPlateClass));
+            Utils.UpdateView(value, Globals.ModConfig.OriginalConfig.SpecialBots.LimitPlateClassToFrontPlateClass, "Special" + nameof(LimitPlateClassToFrontPlateClass));
             Globals.ModConfig.Config.SpecialBots.LimitPlateClassToFrontPlateClass = value;
         }
     }
