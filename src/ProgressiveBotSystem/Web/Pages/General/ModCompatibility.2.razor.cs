@@ -2,13 +2,11 @@ using System.Text.Json;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using ProgressiveBotSystem.Web.Core;
-using ProgressiveBotSystem.Web.Entities;
 using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
-[Route("/progressivebotsystem/modcompatibility")]
-[Layout(typeof(MainLayout))]
 public partial class ModCompatibility : ComponentBase
 {
     /// <summary>

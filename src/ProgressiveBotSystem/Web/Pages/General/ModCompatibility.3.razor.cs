@@ -5,6 +5,7 @@ using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Web.Pages.General
 {
+    using Utils = ProgressiveBotSystem.Web.Core.Utils;
     public partial class ModCompatibility
     {
         /// <summary>
@@ -383,7 +384,6 @@ namespace ProgressiveBotSystem.Web.Pages.General
         }
         
         // Debug - Mod Import Tuning | Bot Type
-        private readonly string[] _modImportTuningBots = ["pmc", "scav", "default"];
         private string ModImportTuningBot
         {
             // The bot type to check is a free string in the config. The page offers only the

@@ -1,7 +1,5 @@
 using MudBlazor;
 using ProgressiveBotSystem.Web.Components;
-using ProgressiveBotSystem.Web.Config;
-using ProgressiveBotSystem.Web.Services;
 using ProgressiveBotSystem.Web.Shared;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -116,12 +114,12 @@ public partial class ModCompatibility : ComponentBase
             // values the matching Default* handlers restore, or the Default button will show up
             // after a reset.
             AddSetting<MudSliderChildUndoDefaultTT, int>(builder, 5, "Pmc Weapon Weights", WeaponWeightTooltip,
-                "ModCustomWeaponsEnabled", ModPmcWeaponWeights != 8, UndoPmcWeaponWeights, DefaultPmcWeaponWeights,
+                "ModPmcWeaponWeights", ModPmcWeaponWeights != 8, UndoPmcWeaponWeights, DefaultPmcWeaponWeights,
                 ModPmcWeaponWeights, value => ModPmcWeaponWeights = value,
                 IntRange(1, 25, weaponWeightsDisabled));
 
             AddSetting<MudSliderChildUndoDefaultTT, int>(builder, 6, "Scav Weapon Weights", WeaponWeightTooltip,
-                "ModCustomWeaponsEnabled", ModScavWeaponWeights != 1, UndoScavWeaponWeights, DefaultScavWeaponWeights,
+                "ModScavWeaponWeights", ModScavWeaponWeights != 1, UndoScavWeaponWeights, DefaultScavWeaponWeights,
                 ModScavWeaponWeights, value => ModScavWeaponWeights = value,
                 IntRange(1, 25, weaponWeightsDisabled));
 
@@ -177,7 +175,7 @@ public partial class ModCompatibility : ComponentBase
 
             AddSetting<MudSliderChildUndoDefaultTTDouble, double>(builder, 14, "Armour Vest Multiplier",
                 MultiplierTooltip("modded armour vests are relative to vanilla"),
-                "DynamicArmourVest", DiffersFromOne(DynamicArmourVestValue), UndoDynamicArmourVest, DefaultDynamicArmourVest,
+                "DynamicArmourVestValue", DiffersFromOne(DynamicArmourVestValue), UndoDynamicArmourVest, DefaultDynamicArmourVest,
                 DynamicArmourVestValue, value => DynamicArmourVestValue = value,
                 MultiplierRange(multipliersDisabled));
 
@@ -260,7 +258,7 @@ public partial class ModCompatibility : ComponentBase
                 IntRange(1, 25, weightsDisabled));
 
             AddSetting<MudSliderChildUndoDefaultTT, int>(builder, 27, "Armour Vest Weights", EquipmentWeightTooltip,
-                "ArmorVestWeight", ArmourVestWeight != 10, UndoArmourVestWeight, DefaultArmourVestWeight,
+                "ArmourVestWeight", ArmourVestWeight != 10, UndoArmourVestWeight, DefaultArmourVestWeight,
                 ArmourVestWeight, value => ArmourVestWeight = value,
                 IntRange(1, 25, weightsDisabled));
 
@@ -542,7 +540,7 @@ public partial class ModCompatibility : ComponentBase
 
         AddSetting<MudSwitchTTWarning, bool>(builder, 1, "Bot Equipment Logging",
             "Enable or disable Bot Equipment logging for APBS. Very miniscule performance decrease when enabled.",
-            "BotEquipmentLogging", !BotEquipmentLogging, UndoBotLog, DefaultBotLog,
+            "BotEquipmentLogging", BotEquipmentLogging, UndoBotLog, DefaultBotLog,
             BotEquipmentLogging, value => BotEquipmentLogging = value,
             Warnings("Enables bot equipment logs in \\user\\mods\\branodor-progressivebotsystem\\logs\\*_generation.log", ""));
 
