@@ -1,9 +1,9 @@
 using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
-using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public partial class BotSettings
 {

@@ -4,9 +4,9 @@ using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
 using MudBlazor;
-using SPTarkov.Server.Core.Models.Enums;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public partial class BotSettings : ComponentBase
 {

@@ -298,7 +298,7 @@ public partial class BotSettings : ComponentBase
         // IsNonDefault and undo/default callbacks. OpenRegion(3) gives it its own sequence space,
         // so the inner numbers 0–10 cannot clash with the helper calls at 2 and 4.
         builder.OpenRegion(3);
-        builder.OpenComponent<MudSliderTT>(0);
+        builder.OpenComponent<MudSliderDisabledTT>(0);
         builder.AddComponentParameter(1, "Label", "Buttpad Chance");
         builder.AddComponentParameter(2, "TooltipText", "This is the chance that bot weapons, that have a stock with an available buttpad have one.");
         builder.AddComponentParameter(3, "Min", 1);

@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Web.Core; namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public partial class BotSettings : ComponentBase
 {
