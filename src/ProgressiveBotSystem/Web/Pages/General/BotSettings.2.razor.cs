@@ -296,14 +296,13 @@ public partial class BotSettings
     }
 
     /// <summary>
-    /// This restores the saved excluded-bot list by assigning OriginalConfig's list object itself.
+    /// This restores the saved excluded-bot list as a copy, so the saved list stays apart from the live one.
     /// </summary>
-    private void UndoNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = ModConfig.OriginalConfig.NormalizedHealthPool.ExcludedBots;
+    private void UndoNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = new List<string>(ModConfig.OriginalConfig.NormalizedHealthPool.ExcludedBots);
     /// <summary>
-    /// This empties the current list in place instead of assigning a new one, so it does not go
-    /// through the setter or UpdateView.
+    /// This assigns an empty list through the setter, so UpdateView marks the change.
     /// </summary>
-    private void DefaultNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots.Clear();
+    private void DefaultNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = new List<string>();
 
     private bool AllNormalizeSkillsEnable
     {
@@ -452,14 +451,13 @@ public partial class BotSettings
     }
 
     /// <summary>
-    /// This restores the saved allowed-boss list by assigning OriginalConfig's list object itself.
+    /// This restores the saved allowed-boss list as a copy, so the saved list stays apart from the live one.
     /// </summary>
-    private void UndoPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = ModConfig.OriginalConfig.PlayerScavConfig.AllowedBosses;
+    private void UndoPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = new List<string>(ModConfig.OriginalConfig.PlayerScavConfig.AllowedBosses);
     /// <summary>
-    /// This empties the allowed-boss list in place and does not go through the setter or
-    /// UpdateView.
+    /// This assigns an empty list through the setter, so UpdateView marks the change.
     /// </summary>
-    private void DefaultPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses.Clear();
+    private void DefaultPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = new List<string>();
 
     private bool AllPerWeaponAttachmentRolls
     {
