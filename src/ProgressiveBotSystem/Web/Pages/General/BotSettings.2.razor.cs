@@ -394,7 +394,12 @@ public partial class BotSettings
         }
     }
 
-    private void UndoPlayerScavBossEnable() => PscavEnableBossRegeneration = ModConfig.OriginalConfig.PlayerScavConfig.AllowBossRegeneration;
+    private void UndoPlayerScavBossEnable()
+    {
+        // The chance slider has no Undo of its own, so this one restores the saved chance too.
+        PscavEnableBossRegeneration = ModConfig.OriginalConfig.PlayerScavConfig.AllowBossRegeneration;
+        UndoPlayerScavBossChance();
+    }
     /// <summary>
     /// Going through the setter means this default also resets boss health, chance and allowed
     /// bosses.

@@ -198,13 +198,12 @@ public partial class BotSettings : ComponentBase
     }
 
     /// <summary>
-    /// Writes the config directly rather than through the properties, so Utils.UpdateView is never
-    /// called for these fields; any changed-value state it tracks for AllPlateChanceEnabled is left
-    /// as it was.
+    /// The switch goes through its property, so Utils.UpdateView tracks it; the lists are written
+    /// to the config directly.
     /// </summary>
     private void ResetCustomPlateChances()
     {
-        ModConfig.Config.GeneralConfig.PlateChances.Enable = false;
+        AllPlateChanceEnabled = false;
         // Each default list holds seven entries, one per index; replacements should keep that
         // length.
         ModConfig.Config.GeneralConfig.PlateChances.PmcMainPlateChance = [65, 75, 90, 90, 95, 100, 100];

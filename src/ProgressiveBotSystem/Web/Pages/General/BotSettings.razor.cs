@@ -166,7 +166,7 @@ public partial class BotSettings : ComponentBase
         AddSwitchWarning(builder, 3, "Scav as Boss",
             "Enabling allows your player scav to regenerate as a boss based on configured chance, does not use boss skills.",
             "Yes, this is super strong as you'll always have good ammo and gear.",
-            IsPending("PscavEnableBossRegeneration"), PscavEnableBossRegeneration,
+            IsPending("PscavEnableBossRegeneration", "PscavBossRegenerationChance"), PscavEnableBossRegeneration,
             UndoPlayerScavBossEnable, DefaultPlayerScavBossEnable,
             PscavEnableBossRegeneration, value => PscavEnableBossRegeneration = value);
 
@@ -347,7 +347,7 @@ public partial class BotSettings : ComponentBase
                 "AllWeaponOverrideMuzzleChanceValueTier5", "AllWeaponOverrideMuzzleChanceValueTier6",
                 "AllWeaponOverrideMuzzleChanceValueTier7"),
             AllWeaponOverrideMuzzleChanceEnabled ||
-            !AllWeaponOverrideMuzzleChanceValues.SequenceEqual(ProgressiveBotSystem.Globals.ModConfig.OriginalConfig.GeneralConfig.MuzzleChance),
+            !AllWeaponOverrideMuzzleChanceValues.SequenceEqual([10, 25, 40, 55, 65, 75, 75]),
             UndoWeaponOverrideMuzzleChances, DefaultWeaponOverrideMuzzleChances,
             AllWeaponOverrideMuzzleChanceEnabled, value => AllWeaponOverrideMuzzleChanceEnabled = value);
 
