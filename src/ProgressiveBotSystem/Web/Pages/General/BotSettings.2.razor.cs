@@ -1,9 +1,9 @@
 using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Web.Core;
 using ProgressiveBotSystem.Web.Shared;
-using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 namespace ProgressiveBotSystem.Web.Pages.General;
+using Utils = ProgressiveBotSystem.Web.Core.Utils;
 
 public partial class BotSettings
 {
@@ -296,14 +296,13 @@ public partial class BotSettings
     }
 
     /// <summary>
-    /// This restores the saved excluded-bot list by assigning OriginalConfig's list object itself.
+    /// This restores the saved excluded-bot list as a copy, so the saved list stays apart from the live one.
     /// </summary>
-    private void UndoNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = ModConfig.OriginalConfig.NormalizedHealthPool.ExcludedBots;
+    private void UndoNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = new List<string>(ModConfig.OriginalConfig.NormalizedHealthPool.ExcludedBots);
     /// <summary>
-    /// This empties the current list in place instead of assigning a new one, so it does not go
-    /// through the setter or UpdateView.
+    /// This assigns an empty list through the setter, so UpdateView marks the change.
     /// </summary>
-    private void DefaultNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots.Clear();
+    private void DefaultNormalizeHealthExcludedBots() => AllNormalizeHealthExcludedBots = new List<string>();
 
     private bool AllNormalizeSkillsEnable
     {
@@ -395,7 +394,12 @@ public partial class BotSettings
         }
     }
 
-    private void UndoPlayerScavBossEnable() => PscavEnableBossRegeneration = ModConfig.OriginalConfig.PlayerScavConfig.AllowBossRegeneration;
+    private void UndoPlayerScavBossEnable()
+    {
+        // The chance slider has no Undo of its own, so this one restores the saved chance too.
+        PscavEnableBossRegeneration = ModConfig.OriginalConfig.PlayerScavConfig.AllowBossRegeneration;
+        UndoPlayerScavBossChance();
+    }
     /// <summary>
     /// Going through the setter means this default also resets boss health, chance and allowed
     /// bosses.
@@ -452,14 +456,13 @@ public partial class BotSettings
     }
 
     /// <summary>
-    /// This restores the saved allowed-boss list by assigning OriginalConfig's list object itself.
+    /// This restores the saved allowed-boss list as a copy, so the saved list stays apart from the live one.
     /// </summary>
-    private void UndoPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = ModConfig.OriginalConfig.PlayerScavConfig.AllowedBosses;
+    private void UndoPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = new List<string>(ModConfig.OriginalConfig.PlayerScavConfig.AllowedBosses);
     /// <summary>
-    /// This empties the allowed-boss list in place and does not go through the setter or
-    /// UpdateView.
+    /// This assigns an empty list through the setter, so UpdateView marks the change.
     /// </summary>
-    private void DefaultPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses.Clear();
+    private void DefaultPlayerScavBossAllowedBosses() => PscavBossRegenerationAllowedBosses = new List<string>();
 
     private bool AllPerWeaponAttachmentRolls
     {
