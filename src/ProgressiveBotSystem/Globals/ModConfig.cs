@@ -65,8 +65,9 @@ public static class ModConfig
 
     private static void ReadConfigFiles()
     {
-        Config = _jsonUtil.DeserializeFromFile<ApbsConfig>(ConfigPath)!;
-        OriginalConfig = _jsonUtil.DeserializeFromFile<ApbsConfig>(ConfigPath)!;
+        var configJson = File.ReadAllText(ConfigPath);
+        Config = _jsonUtil.Deserialize<ApbsConfig>(configJson)!;
+        OriginalConfig = _jsonUtil.Deserialize<ApbsConfig>(configJson)!;
         Blacklist = _jsonUtil.DeserializeFromFile<ApbsBlacklistConfig>(BlacklistPath)!;
     }
 
