@@ -2,6 +2,8 @@ using Bunit;
 using Microsoft.Extensions.DependencyInjection;
 using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Helpers;
+using ProgressiveBotSystem.Models;
+using ProgressiveBotSystem.Models.Enums;
 using ProgressiveBotSystem.Web.Pages;
 using ProgressiveBotSystem.Web.Shared;
 using SPTarkov.Server.Core.Utils;
@@ -10,6 +12,8 @@ namespace ProgressiveBotSystem.Tests;
 
 public class PresetsTests
 {
+    private const string OpsCore = "5a154d5cfcdbcb001a3b00da";
+
     private static string PresetsFolder => Path.Combine(TestMod.ModPath, "Presets");
 
     [Fact]
@@ -43,19 +47,12 @@ public class PresetsTests
         var dataLoader = context.Services.GetRequiredService<DataLoader>();
         var jsonUtil = new JsonUtil();
         // The preset's tier 1 ammo is the shipped tier 7 ammo, so a load from the preset shows.
-        var preset = Path.Combine(PresetsFolder, "Mine");
-        foreach (var file in Directory.GetFiles(Path.Combine(TestMod.ModPath, "Data"), "*", SearchOption.AllDirectories))
-        {
-            var target = Path.Combine(preset, Path.GetRelativePath(Path.Combine(TestMod.ModPath, "Data"), file));
-            Directory.CreateDirectory(Path.GetDirectoryName(target)!);
-            File.Copy(file, target);
-        }
+        var preset = SeedPreset("Mine");
         File.Copy(Path.Combine(preset, "Ammo", "Tier7_ammo.json"), Path.Combine(preset, "Ammo", "Tier1_ammo.json"), true);
         var layout = context.RenderInLayout<Presets>();
 
         layout.FindComponent<Presets>().Find("input[type=checkbox]").Change(true);
-        await layout.Find("div.mud-input-control.mud-select").MouseDownAsync(new());
-        await layout.FindAll(".mud-list-item").First(item => item.TextContent.Trim() == "Mine").ClickAsync(new());
+        await SelectPreset(layout, "Mine");
         Assert.Contains("_presetName", MainLayout.pendingChanges);
         await layout.ClickButton("Save Config");
 
@@ -63,6 +60,44 @@ public class PresetsTests
         Assert.Contains("\"PresetName\": \"Mine\"", TestMod.ConfigText());
         Assert.Equal(jsonUtil.Serialize(dataLoader.AllTierDataClean.Tiers[7].AmmoData, false),
             jsonUtil.Serialize(dataLoader.AllTierDataClean.Tiers[1].AmmoData, false));
+    }
+
+    [Fact]
+    public async Task QueuedTierEditIsSavedToThePresetItWasMadeOn()
+    {
+        await using var context = await TestMod.Context();
+        var jsonUtil = new JsonUtil();
+        var alphaFile = Path.Combine(SeedPreset("Alpha"), "Equipment", "Tier1_equipment.json");
+        var betaFile = Path.Combine(SeedPreset("Beta"), "Equipment", "Tier1_equipment.json");
+        var alphaBefore = File.ReadAllText(alphaFile);
+        ModConfig.Config.UsePreset = ModConfig.OriginalConfig.UsePreset = true;
+        ModConfig.Config.PresetName = ModConfig.OriginalConfig.PresetName = "Beta";
+        await context.Services.GetRequiredService<DataLoader>().AssignJsonDataFromPreset(TestMod.ModPath);
+        var layout = context.RenderInLayout<Presets>();
+        MainLayout.EquipmentWeightChanges[$"Tier1_PmcUsec_Headwear_{OpsCore}_weight"] = 42;
+
+        await SelectPreset(layout, "Alpha");
+        await layout.ClickButton("Save Config");
+
+        Assert.Contains("\"PresetName\": \"Alpha\"", TestMod.ConfigText());
+        Assert.Equal(42, jsonUtil.DeserializeFromFile<EquipmentTierData>(betaFile)!.PmcUsec.Equipment[ApbsEquipmentSlots.Headwear][OpsCore]);
+        Assert.Equal(alphaBefore, File.ReadAllText(alphaFile));
+    }
+
+    [Fact]
+    public async Task SwitchToFolderWithoutTierFilesFailsAndLeavesConfigFile()
+    {
+        await using var context = await TestMod.Context();
+        Directory.CreateDirectory(Path.Combine(PresetsFolder, "x"));
+        var configBefore = TestMod.ConfigText();
+        var layout = context.RenderInLayout<Presets>();
+        layout.FindComponent<Presets>().Find("input[type=checkbox]").Change(true);
+
+        await SelectPreset(layout, "x");
+        await layout.ClickButton("Save Config");
+
+        Assert.Contains("Config failed to save.", layout.Markup);
+        Assert.Equal(configBefore, TestMod.ConfigText());
     }
 
     [Fact]
@@ -123,6 +158,27 @@ public class PresetsTests
             Console.SetOut(console);
         }
         Assert.Contains("Error loading folders", log.ToString());
+    }
+
+    /// <summary>
+    /// Presets/&lt;name&gt; seeded with a copy of the shipped Data folder.
+    /// </summary>
+    private static string SeedPreset(string name)
+    {
+        var preset = Path.Combine(PresetsFolder, name);
+        foreach (var file in Directory.GetFiles(Path.Combine(TestMod.ModPath, "Data"), "*", SearchOption.AllDirectories))
+        {
+            var target = Path.Combine(preset, Path.GetRelativePath(Path.Combine(TestMod.ModPath, "Data"), file));
+            Directory.CreateDirectory(Path.GetDirectoryName(target)!);
+            File.Copy(file, target);
+        }
+        return preset;
+    }
+
+    private static async Task SelectPreset(IRenderedComponent<MainLayout> layout, string name)
+    {
+        await layout.Find("div.mud-input-control.mud-select").MouseDownAsync(new());
+        await layout.FindAll(".mud-list-item").First(item => item.TextContent.Trim() == name).ClickAsync(new());
     }
 
     /// <summary>

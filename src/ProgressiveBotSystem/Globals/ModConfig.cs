@@ -40,8 +40,7 @@ public static class ModConfig
     {
         return await RunExclusive(async () =>
         {
-            await File.WriteAllTextAsync(ConfigPath, _jsonUtil.Serialize(Config, true));
-            await File.WriteAllTextAsync(BlacklistPath, _jsonUtil.Serialize(Blacklist, true));
+            // The config files are written last, so a preset that fails to load leaves them as they were.
             if (presetFilesChanged)
             {
                 await _dataLoader.SavePresetData(_modPath);
@@ -50,6 +49,8 @@ public static class ModConfig
             {
                 await _dataLoader.AssignJsonDataFromPreset(_modPath);
             }
+            await File.WriteAllTextAsync(ConfigPath, _jsonUtil.Serialize(Config, true));
+            await File.WriteAllTextAsync(BlacklistPath, _jsonUtil.Serialize(Blacklist, true));
             OriginalConfig = _jsonUtil.Deserialize<ApbsConfig>(_jsonUtil.Serialize(Config))!;
         });
     }

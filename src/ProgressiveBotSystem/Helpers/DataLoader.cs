@@ -29,6 +29,11 @@ public class DataLoader(JsonUtil jsonUtil)
     };
 
     /// <summary>
+    /// The folder AllTierDataClean was last read from; SavePresetData writes back there.
+    /// </summary>
+    private string? _loadedFolder;
+
+    /// <summary>
     /// Reads the tier data of the preset named by ModConfig.Config.PresetName when a preset is in
     /// use, otherwise the mod's shipped data. The loaded data replaces AllTierDataClean only when
     /// every file was read; a missing or unreadable file throws and leaves the old data in place.
@@ -50,14 +55,16 @@ public class DataLoader(JsonUtil jsonUtil)
         }
 
         AllTierDataClean = new AllTierData { Tiers = tiers };
+        _loadedFolder = folder;
     }
 
     /// <summary>
-    /// Writes AllTierDataClean back, as indented JSON, to the files it is read from.
+    /// Writes AllTierDataClean back, as indented JSON, to the files it was read from, even when the
+    /// live config names another preset by now.
     /// </summary>
     public async Task SavePresetData(string modPath)
     {
-        var folder = GetDataFolder(modPath);
+        var folder = _loadedFolder ?? GetDataFolder(modPath);
         var data = AllTierDataClean;
 
         for (var tier = FirstTier; tier <= LastTier; tier++)
