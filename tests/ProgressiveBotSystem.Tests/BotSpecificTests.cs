@@ -94,6 +94,21 @@ public class BotSpecificTests
     }
 
     [Fact]
+    public async Task ScavRerollUndoRestoresBothFlagsSavedOff()
+    {
+        await using var context = await TestMod.Context();
+        ModConfig.Config.ScavBots.RerollConfig.Enable = ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable = false;
+        var layout = context.RenderInLayout<Scav>();
+
+        Switch(layout, "Roll Ammunition Selection Again").Find("input").Change(true);
+        await Click(Switch(layout, "Roll Ammunition Selection Again"), "Undo");
+
+        Assert.False(ModConfig.Config.ScavBots.RerollConfig.Enable);
+        Assert.False(ModConfig.Config.ScavBots.ToploadConfig.Enable);
+        Assert.Empty(MainLayout.pendingChanges);
+    }
+
+    [Fact]
     public async Task ScavRendersItsExpandedOptionsPanel()
     {
         await using var context = await TestMod.Context();

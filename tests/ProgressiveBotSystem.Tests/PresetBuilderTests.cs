@@ -92,6 +92,17 @@ public class PresetBuilderTests
     }
 
     [Fact]
+    public async Task ItemAddedOnTwoBotTypesKeepsEachBotTypesWeight()
+    {
+        await using var context = await PresetContext();
+        await AddOnTwoBotTypes(await RenderEditor<Tier3Equipment>(context), layout => Box(layout, "Headwear"), "Altyn");
+        await context.DisposeComponentsAsync();
+        await AddOnTwoBotTypes(await RenderEditor<Tier5Ammo>(context), layout => Box(layout, "Caliber12g"), "lead slug");
+        await context.DisposeComponentsAsync();
+        await AddOnTwoBotTypes(await RenderEditor<Tier3Chances>(context), layout => layout.Find(".mud-tabs"), "Euros");
+    }
+
+    [Fact]
     public async Task ChanceGenerationWeightAndWhitelistEditsAreSavedToThePresetFile()
     {
         await using var context = await PresetContext();
@@ -147,6 +158,24 @@ public class PresetBuilderTests
         await layout.ClickButton("Save Changes");
         await Until(() => MainLayout.pendingChanges.Count == 0);
         Assert.Equal(4, Read<EquipmentTierData>("Equipment", 3).PmcUsec.Equipment[ApbsEquipmentSlots.Headwear][Helmet]);
+    }
+
+    /// <summary>
+    /// Adds the same available item on the PmcUsec and the PmcBear tab and edits it on PmcBear only.
+    /// </summary>
+    private static async Task AddOnTwoBotTypes(IRenderedComponent<MainLayout> layout, Func<IRenderedComponent<MainLayout>, IElement> scope, string name)
+    {
+        await Click(layout, () => Row(scope(layout), name));
+        await Tab(layout, "PmcBear");
+        await Click(layout, () => Row(scope(layout), name));
+        await Change(layout, () => Row(scope(layout), name), "6");
+        await Tab(layout, "PmcUsec");
+        Assert.Equal("1", Row(scope(layout), name).QuerySelector("input")!.GetAttribute("value"));
+    }
+
+    private static Task Tab(IRenderedComponent<MainLayout> layout, string name)
+    {
+        return layout.InvokeAsync(() => layout.FindAll("div.mud-tab").First(tab => tab.TextContent.Trim() == name).ClickAsync(new()));
     }
 
     private static async Task<BunitContext> PresetContext()

@@ -138,6 +138,22 @@ public class PresetsTests
     }
 
     [Fact]
+    public async Task ExistingPresetNameIsRefusedAndItsFilesKept()
+    {
+        await using var context = await TestMod.Context();
+        var file = Path.Combine(SeedPreset("Mine"), "Ammo", "Tier1_ammo.json");
+        File.WriteAllText(file, "{}");
+        var layout = context.RenderInLayout<Presets>();
+        layout.FindComponent<Presets>().Find("input[type=checkbox]").Change(true);
+
+        await CreatePreset(layout, "Mine");
+
+        Assert.Contains("Preset 'Mine' already exists.", layout.Markup);
+        Assert.Equal("{}", File.ReadAllText(file));
+        Assert.Equal("", ModConfig.Config.PresetName);
+    }
+
+    [Fact]
     public async Task PageRendersWithoutPresetsFolder()
     {
         await using var context = await TestMod.Context();

@@ -1,7 +1,9 @@
 using Bunit;
 using ProgressiveBotSystem.Globals;
 using ProgressiveBotSystem.Models.Enums;
+using ProgressiveBotSystem.Web.Components;
 using ProgressiveBotSystem.Web.Pages;
+using ProgressiveBotSystem.Web.Pages.General;
 using ProgressiveBotSystem.Web.Shared;
 
 namespace ProgressiveBotSystem.Tests;
@@ -34,6 +36,20 @@ public class StartTests
         Assert.Empty(MainLayout.pendingChanges);
         Assert.Contains($"\"DisableAnimations\": {(!before).ToString().ToLower()}", TestMod.ConfigText());
         Assert.Equal(!before, ModConfig.OriginalConfig.ConfigAppSettings.DisableAnimations);
+    }
+
+    [Fact]
+    public async Task PageEditRefreshesTheLayoutOfEveryOpenSession()
+    {
+        await using var first = await TestMod.Context();
+        var firstLayout = first.RenderInLayout<BotSettings>();
+        await using var second = await TestMod.Context();
+        var secondLayout = second.RenderInLayout<Home>();
+
+        firstLayout.FindComponents<MudSwitchTTWarning>().First(row => row.Instance.Label == "Normalize Bot Health").Find("input").Change(true);
+
+        firstLayout.WaitForAssertion(() => Assert.Contains("1 Unsaved changes", firstLayout.Markup));
+        secondLayout.WaitForAssertion(() => Assert.Contains("1 Unsaved changes", secondLayout.Markup));
     }
 
     [Fact]

@@ -1,8 +1,7 @@
 namespace ProgressiveBotSystem.Constants;
 
 /// <summary>
-/// Lowercase identifiers for seasonal, infected and test roles. Look up a role by its value, since
-/// a constant name does not always spell its value.
+/// Lowercase identifiers for seasonal, infected and test roles.
 /// </summary>
 public class EventBots
 {
@@ -25,7 +24,7 @@ public class EventBots
     public const string SectantPrizrak = "sectantprizrak";
     public const string ShooterBtr = "shooterbtr";
     public const string Skier = "skier";
-    public const string SpiritSpring = "springspring";
+    public const string SpiritSpring = "spiritspring";
     public const string SpiritWinter = "spiritwinter";
     public const string Test = "test";
     public const string FollowerTest = "followertest";

@@ -415,8 +415,12 @@ public class Presets : ComponentBase
             Snackbar.Add($"Preset name '{name}' is not a valid folder name.", Severity.Error, cfg => {cfg.ShowCloseIcon = false;});
             return;
         }
-        // CreateDirectory succeeds when the folder already exists, so choosing an existing name
-        // re-seeds it from Data instead of failing.
+        // An existing preset is refused, so its files are not re-seeded from Data.
+        if (Directory.Exists(newFolderPath))
+        {
+            Snackbar.Add($"Preset '{name}' already exists.", Severity.Error, cfg => {cfg.ShowCloseIcon = false;});
+            return;
+        }
         Directory.CreateDirectory(newFolderPath);
         CopyPresetBaseFiles(newFolderPath);
         LoadFolderNames();
@@ -476,8 +480,6 @@ public class Presets : ComponentBase
                 if (!fileName.Contains("0"))
                 {
                     var destPath = Path.Combine(targetFolder, fileName);
-                    // Overwrite matters when the target folder already existed; files already in
-                    // it that are skipped or absent from Data are left untouched.
                     File.Copy(file, destPath, overwrite: true);
                 }
             }

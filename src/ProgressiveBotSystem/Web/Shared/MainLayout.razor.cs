@@ -619,6 +619,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
     public async ValueTask DisposeAsync()
     {
         _locationChangingRegistration?.Dispose();
+        lock (_apps) _apps.Remove(this);
     }
 
     private MudTheme APBSThemeAdjustments = new MudTheme()
@@ -665,23 +666,31 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
     public static void EnableUnsavedChangesButton()
     {
         _unsavedChanges = true;
-        _app?.StateHasChanged();
+        TriggerUIRefresh();
     }
 
-    private static MainLayout? _app;
+    private static readonly HashSet<MainLayout> _apps = new();
 
     /// <summary>
-    /// Each new instance replaces the static reference, so the static refresh helpers always update
-    /// the layout instance created most recently.
+    /// Every live layout (one a browser session) is kept until it is disposed. The static refresh
+    /// helpers update them all, since every session shows the same static state.
     /// </summary>
     public MainLayout()
     {
-        _app = this;
+        lock (_apps) _apps.Add(this);
     }
 
+    /// <summary>
+    /// Each layout re-renders on its own session's dispatcher, which the caller may not be on.
+    /// </summary>
     public static void TriggerUIRefresh()
     {
-        _app?.StateHasChanged();
+        MainLayout[] apps;
+        lock (_apps) apps = _apps.ToArray();
+        foreach (var app in apps)
+        {
+            _ = app.InvokeAsync(app.StateHasChanged);
+        }
     }
 
     private IDisposable _locationChangingRegistration;

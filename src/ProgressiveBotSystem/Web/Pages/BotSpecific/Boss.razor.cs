@@ -495,14 +495,16 @@ public class Boss : ComponentBase
 
    /// <summary>
    /// Order matters. The topload setter runs after the reroll setter and overwrites
-   /// RerollConfig.Enable with the inverse of the original topload flag, so the final reroll state
-   /// follows the original topload value.
+   /// RerollConfig.Enable with the inverse of the original topload flag, so the saved reroll flag
+   /// is written back after it.
    /// </summary>
    private void UndoRollAmmunitionEnabled()
    {
       BossWeaponAmmunitionRollEnabled = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable;
       BossWeaponAmmunitionRollChance = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Chance;
       BossWeaponToploadEnabled = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Enable;
+      globals.ModConfig.Config.BossBots.RerollConfig.Enable = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable;
+      MainLayout.pendingChanges.Remove(nameof(BossWeaponAmmunitionRollEnabled));
       BossWeaponToploadChance = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Chance;
       BossWeaponToploadPercent = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Percent;
    }
@@ -569,6 +571,8 @@ public class Boss : ComponentBase
       BossWeaponAmmunitionRollEnabled = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable;
       BossWeaponAmmunitionRollChance = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Chance;
       BossWeaponToploadEnabled = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Enable;
+      globals.ModConfig.Config.BossBots.RerollConfig.Enable = globals.ModConfig.OriginalConfig.BossBots.RerollConfig.Enable;
+      MainLayout.pendingChanges.Remove(nameof(BossWeaponAmmunitionRollEnabled));
       BossWeaponToploadChance = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Chance;
       BossWeaponToploadPercent = globals.ModConfig.OriginalConfig.BossBots.ToploadConfig.Percent;
    }

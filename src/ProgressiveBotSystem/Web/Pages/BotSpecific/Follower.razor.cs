@@ -438,10 +438,11 @@ public class Follower : ComponentBase
         FollowerWeaponAmmunitionRollEnabled = Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Enable;
         FollowerWeaponAmmunitionRollChance = Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Chance;
         
-        // Restores both options together because the two enable flags are coupled. The last
-        // assignment wins, so the topload enable written here also decides the final reroll
-        // enable, through the mutual-exclusion write in its setter.
+        // Restores both options together because the two enable flags are coupled. The topload
+        // setter also writes the reroll enable, so the saved reroll enable is written back after it.
         FollowerWeaponToploadEnabled = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Enable;
+        Globals.ModConfig.Config.FollowerBots.RerollConfig.Enable = Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove("FollowerWeaponAmmunitionRollEnabled");
         FollowerWeaponToploadChance = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Chance;
         FollowerWeaponToploadPercent = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Percent;
     }
@@ -503,6 +504,8 @@ public class Follower : ComponentBase
         FollowerWeaponAmmunitionRollChance = Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Chance;
         
         FollowerWeaponToploadEnabled = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Enable;
+        Globals.ModConfig.Config.FollowerBots.RerollConfig.Enable = Globals.ModConfig.OriginalConfig.FollowerBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove("FollowerWeaponAmmunitionRollEnabled");
         FollowerWeaponToploadChance = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Chance;
         FollowerWeaponToploadPercent = Globals.ModConfig.OriginalConfig.FollowerBots.ToploadConfig.Percent;
     }

@@ -80,13 +80,14 @@ public partial class Scav : ComponentBase
     }
     private void UndoRollAmmunitionEnabled()
     {
-        // Order matters because each enable setter also writes the other flag. The topload
-        // assignment runs last, so the final reroll flag ends up as the inverse of the original
-        // topload flag, not necessarily the original reroll flag.
+        // Each enable setter also writes the other flag, so once the topload flag is restored the
+        // saved reroll flag is written back directly and its key cleared.
         ScavWeaponAmmunitionRollEnabled = ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable;
         ScavWeaponAmmunitionRollChance = ModConfig.OriginalConfig.ScavBots.RerollConfig.Chance;
 
         ScavWeaponToploadEnabled = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Enable;
+        ModConfig.Config.ScavBots.RerollConfig.Enable = ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove(nameof(ScavWeaponAmmunitionRollEnabled));
         ScavWeaponToploadChance = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Chance;
         ScavWeaponToploadPercent = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Percent;
     }
@@ -138,6 +139,8 @@ public partial class Scav : ComponentBase
         ScavWeaponAmmunitionRollChance = ModConfig.OriginalConfig.ScavBots.RerollConfig.Chance;
 
         ScavWeaponToploadEnabled = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Enable;
+        ModConfig.Config.ScavBots.RerollConfig.Enable = ModConfig.OriginalConfig.ScavBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove(nameof(ScavWeaponAmmunitionRollEnabled));
         ScavWeaponToploadChance = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Chance;
         ScavWeaponToploadPercent = ModConfig.OriginalConfig.ScavBots.ToploadConfig.Percent;
     }

@@ -105,15 +105,16 @@ public partial class Special : ComponentBase
 
     /// <summary>
     /// Undo for the reroll panel also restores the topload settings, because the two enables are
-    /// coupled. The topload enable is assigned after the reroll enable, so the final pair of flags
-    /// follows the original topload value. For example, if both originals were true, the result is
-    /// topload on and reroll off.
+    /// coupled. The topload setter also writes the reroll enable, so the saved reroll enable is
+    /// written back after it and both flags end as saved, even when both were on or both off.
     /// </summary>
     private void UndoRollAmmunitionEnabled()
     {
         SpecialWeaponAmmunitionRollEnabled = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Enable;
         SpecialWeaponAmmunitionRollChance = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Chance;
         SpecialWeaponToploadEnabled = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Enable;
+        Globals.ModConfig.Config.SpecialBots.RerollConfig.Enable = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove(nameof(SpecialWeaponAmmunitionRollEnabled));
         SpecialWeaponToploadChance = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Chance;
         SpecialWeaponToploadPercent = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Percent;
     }
@@ -168,14 +169,15 @@ public partial class Special : ComponentBase
 
     /// <summary>
     /// Same restore as UndoRollAmmunitionEnabled, because either panel's undo has to put both
-    /// coupled sections back together. The topload assignment runs last and decides the final pair
-    /// of enables.
+    /// coupled sections back together.
     /// </summary>
     private void UndoToploadEnabled()
     {
         SpecialWeaponAmmunitionRollEnabled = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Enable;
         SpecialWeaponAmmunitionRollChance = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Chance;
         SpecialWeaponToploadEnabled = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Enable;
+        Globals.ModConfig.Config.SpecialBots.RerollConfig.Enable = Globals.ModConfig.OriginalConfig.SpecialBots.RerollConfig.Enable;
+        MainLayout.pendingChanges.Remove(nameof(SpecialWeaponAmmunitionRollEnabled));
         SpecialWeaponToploadChance = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Chance;
         SpecialWeaponToploadPercent = Globals.ModConfig.OriginalConfig.SpecialBots.ToploadConfig.Percent;
     }

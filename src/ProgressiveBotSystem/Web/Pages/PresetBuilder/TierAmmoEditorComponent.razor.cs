@@ -181,9 +181,9 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
                 : itemId;
         }
 
-        // A name fetched on a cache miss is stored and returned as it is.
+        // A name fetched on a cache miss is stored, then read back through the cache hit above.
         _cachedItems[itemId] = ItemHelper.GetItemName(itemId);
-        return _cachedItems[itemId];
+        return GetOrAddCachedName(itemId);
     }
 
     private IEnumerable<PresetItemView> GetAvailableItems(string botType, string category, string searchText)
@@ -204,6 +204,9 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
 
     private void MoveToUsed(string botType, string category, PresetItemView item)
     {
+        // The available row is the master row that every bot type shares, so the used list gets
+        // its own copy of it.
+        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, botType = botType, Weight = item.Weight };
         PresetItemView? removed = null;
         if (_originalBotTypes.TryGetValue(botType, out var originalList))
         {
@@ -242,8 +245,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
         }
         
         _botTypes[botType].RemoveAll(i => i.Id == item.Id && i.Category == category);
-        // The weight is reset so that the same object, shown again in the available list, goes
-        // back to the default weight of 1.
+        // The weight is reset to the default weight of 1 that available rows carry.
         item.Weight = 1.0;
         UpdatePendingChanges(botType, category, item);
     }

@@ -445,7 +445,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
             }
             var itemName = ItemHelper.GetItemName(itemId);
             _cachedItems[itemId] = itemName;
-            return _cachedItems[itemId];
+            return GetOrAddCachedName(itemId);
         }
 
         private IEnumerable<PresetItemView> GetAvailableItems(string botType, string category, string searchText)

@@ -618,8 +618,8 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
 
     /// <summary>
     /// Names come from the mapping files when available, and otherwise from ItemHelper. A cached
-    /// empty name falls back to the id. A name freshly fetched from ItemHelper is cached and
-    /// returned as it is.
+    /// empty name falls back to the id. A name freshly fetched from ItemHelper is cached and then
+    /// read back as a hit.
     /// </summary>
     private string GetOrAddCachedName(MongoId itemId)
     {
@@ -627,7 +627,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
             return string.IsNullOrEmpty(cachedName) ? (string)itemId : cachedName;
 
         _cachedItems[itemId] = ItemHelper.GetItemName(itemId);
-        return _cachedItems[itemId];
+        return GetOrAddCachedName(itemId);
     }
 
     private IEnumerable<PresetItemView> GetAvailableItems(string botType, string category, string searchText)
@@ -655,6 +655,9 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
     /// </summary>
     private void MoveToUsed(string botType, string category, PresetItemView item)
     {
+        // The available row is the master row that every bot type shares, so the used list gets
+        // its own copy of it.
+        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, botType = botType, Weight = item.Weight, IsGenerationItem = item.IsGenerationItem };
         PresetItemView? originalItem = null;
         if (_originalBotTypes.TryGetValue(botType, out var originalItems))
         {
@@ -679,8 +682,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
         // Removes the entry by id and category rather than by instance, because the assigned item
         // may be a different object from the master one.
         _botTypes[botType].RemoveAll(i => i.Id == item.Id && i.Category == category && i.IsGenerationItem);
-        // Resetting to 1.0 returns the shared instance to the master default, so it lists
-        // correctly if it is added again.
+        // Resetting to 1.0 matches the default that available rows carry.
         item.Weight = 1.0;
 
         UpdatePendingChanges(botType, category, item);

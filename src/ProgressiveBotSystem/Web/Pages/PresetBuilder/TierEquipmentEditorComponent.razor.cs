@@ -471,7 +471,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 
     /// <summary>
     /// Names are cached per id. On a hit, an empty cached name falls back to the id text. On a
-    /// miss, whatever ItemHelper returns is stored and returned as is.
+    /// miss, whatever ItemHelper returns is stored and then read back as a hit.
     /// </summary>
     private string GetOrAddCachedName(MongoId itemId)
     {
@@ -481,7 +481,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
         }
 
         _cachedItems[itemId] = ItemHelper.GetItemName(itemId);  // cache miss
-        return _cachedItems[itemId];
+        return GetOrAddCachedName(itemId);
     }
 
 		
@@ -518,6 +518,10 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 		            Severity.Error, config => { config.ShowCloseIcon = false; });
 		        return;
 		    }
+
+		    // The available row is the master row that every bot type shares, so the used list
+		    // gets its own copy of it.
+		    item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, botType = botType, Weight = item.Weight };
 
 		    // look up the original weight for this bot and category
 		    if (_originalBotTypes.TryGetValue(botType, out var originalList))
