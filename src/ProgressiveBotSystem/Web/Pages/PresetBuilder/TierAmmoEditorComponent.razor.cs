@@ -245,8 +245,6 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
         }
         
         _botTypes[botType].RemoveAll(i => i.Id == item.Id && i.Category == category);
-        // The weight is reset to the default weight of 1 that available rows carry.
-        item.Weight = 1.0;
         UpdatePendingChanges(botType, category, item);
     }
     

@@ -682,9 +682,6 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
         // Removes the entry by id and category rather than by instance, because the assigned item
         // may be a different object from the master one.
         _botTypes[botType].RemoveAll(i => i.Id == item.Id && i.Category == category && i.IsGenerationItem);
-        // Resetting to 1.0 matches the default that available rows carry.
-        item.Weight = 1.0;
-
         UpdatePendingChanges(botType, category, item);
     }
 

@@ -557,9 +557,6 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
             return;
         }
 
-        // The weight is reset to 1 to match the default given to master-list items. A later re-add
-        // then compares against 1 unless a saved weight exists.
-        item.Weight = 1;
         // RemoveAll removes every entry with this id in this category, so leftover duplicates
         // cannot keep the item flagged as used.
         _botTypes[botType].RemoveAll(i => i.Id == item.Id && i.Category == category);
