@@ -161,8 +161,8 @@ public partial class BotSettings : ComponentBase
     /// <summary>
     /// One-line undo and default pairs route through the property so the view update still runs.
     /// </summary>
-    private void undoOnlyChads() => AllOnlyChadsEnabled = ModConfig.OriginalConfig.GeneralConfig.OnlyChads;
-    private void defaultOnlyChads() => AllOnlyChadsEnabled = false;
+    private void UndoOnlyChads() => AllOnlyChadsEnabled = ModConfig.OriginalConfig.GeneralConfig.OnlyChads;
+    private void DefaultOnlyChads() => AllOnlyChadsEnabled = false;
     
     #endregion
     

@@ -393,12 +393,10 @@ public partial class BotSettings : ComponentBase
     /// </summary>
     private void BuildAdditionalOptionsPanel(RenderTreeBuilder builder)
     {
-        // The undo and default handlers here use lower-case names, unlike the rest of the page.
-        // Keep the names as they stand when wiring new calls.
         AddSwitchWarning(builder, 0, "Only Chads", "All bots are chads.",
             "If both Only Chads and Tarkov & Chill are enabled, bots will randomly choose anything from Tier1 to 7.",
             IsPending("AllOnlyChadsEnabled"), AllOnlyChadsEnabled,
-            undoOnlyChads, defaultOnlyChads,
+            UndoOnlyChads, DefaultOnlyChads,
             AllOnlyChadsEnabled, value => AllOnlyChadsEnabled = value);
 
         AddSwitchWarning(builder, 1, "Tarkov & Chill",

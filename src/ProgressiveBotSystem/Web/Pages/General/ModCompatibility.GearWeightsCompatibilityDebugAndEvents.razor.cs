@@ -259,7 +259,7 @@ namespace ProgressiveBotSystem.Web.Pages.General
         {
             ModWttArmouryBossVariantsOnBosses =  Globals.ModConfig.OriginalConfig.CompatibilityConfig.WttArmouryAddBossVariantsToBosses;
         }
-        private void DefaultArmouryBosses()
+        private void DefaultWttArmouryBosses()
         {
             ModWttArmouryBossVariantsOnBosses = true;
         }

@@ -362,7 +362,7 @@ public partial class ModCompatibility : ComponentBase
 
         AddSetting<MudSwitchTTWarning, bool>(builder, 4, "WTT Armoury Bosses Have Variants",
             "Allows Bosses to also get the weapons that WTT intends for them. If disabled, they will only go to Pmcs, scavs, and guards.",
-            "ModWttArmouryBossVariantsOnBosses", !ModWttArmouryBossVariantsOnBosses, UndoWttArmouryBosses, DefaultArmouryBosses,
+            "ModWttArmouryBossVariantsOnBosses", !ModWttArmouryBossVariantsOnBosses, UndoWttArmouryBosses, DefaultWttArmouryBosses,
             ModWttArmouryBossVariantsOnBosses, value => ModWttArmouryBossVariantsOnBosses = value,
             Warnings("WTT Armoury Only.", ""));
 
