@@ -120,19 +120,19 @@ public partial class Blacklist : ComponentBase
         // A null value is refused silently, with no notice.
         if (value != null)
         {
-            // Despite its name, canAdd is true when the value is already listed. FirstOrDefault
-            // picks the first entry containing value as a substring, and canAdd is true only if
-            // that entry is exactly value. On an empty list FirstOrDefault yields null, so canAdd
+            // alreadyListed is true when the value is already listed: FirstOrDefault picks the
+            // first entry containing value as a substring, and alreadyListed is true only if that
+            // entry is exactly value. On an empty list FirstOrDefault yields null, so alreadyListed
             // is false. If an earlier entry merely contains value, for example "abc1" before "abc"
             // when adding "abc", the comparison fails and the value is not reported as listed.
-            bool canAdd = list.FirstOrDefault(s => s.Contains(value)) == value;
+            bool alreadyListed = list.FirstOrDefault(s => s.Contains(value)) == value;
             // The duplicate test runs before the format test. A listed value is always reported as
             // "Already blacklisted." and never as invalid.
-            if (canAdd == false && Utils.IsHexAndValidLength(value))
+            if (alreadyListed == false && Utils.IsHexAndValidLength(value))
             {
                 return true;
             }
-            if (canAdd)
+            if (alreadyListed)
             {
                 // The close icon is hidden, so the notice disappears on its own timeout.
                 Snackbar.Add($"Already blacklisted.", Severity.Error, (config) => { config.ShowCloseIcon = false; });
