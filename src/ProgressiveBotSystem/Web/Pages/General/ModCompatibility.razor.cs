@@ -556,7 +556,7 @@ public partial class ModCompatibility : ComponentBase
             "Bot you want to test. Default means guards and followers.",
             "ModImportTuningBot", ModImportTuningBot != "pmc", UndoModImportTuningBot, DefaultModImportTuningBot,
             ModImportTuningBot, x => ModImportTuningBot = x,
-            select => select.AddComponentParameter(10, "Items", (IEnumerable<string>)_modImportTuningBots));
+            select => select.AddComponentParameter(10, "Items", _modImportTuningBots));
 
         // The tuning tier cannot go below the configured initial appearance tier, because that
         // tier is its minimum. It is editable only while tuning logging is on.
