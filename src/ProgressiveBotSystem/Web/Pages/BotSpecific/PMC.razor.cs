@@ -204,7 +204,7 @@ public partial class PMC : ComponentBase
     /// so every value also reaches Utils.UpdateView and the page refreshes along with the live
     /// config.
     /// </summary>
-    private void undoPMC_Tier3_Front_Plates()
+    private void UndoPMC_Tier3_Front_Plates()
     {
         // Restore values come from OriginalConfig, the snapshot loaded at startup, not from the
         // built-in defaults; that makes this an undo of the user's edits only.
@@ -218,7 +218,7 @@ public partial class PMC : ComponentBase
     /// These built-in defaults add up to 100 (0 + 15 + 70 + 10 + 5). Keep that total if you change
     /// one class, so each plate position still reads as a percentage split across classes 2 to 6.
     /// </summary>
-    private void defaultPMC_Tier3_Front_Plates()
+    private void DefaultPMC_Tier3_Front_Plates()
     {
         // Class 2 is zero, so by default no tier 3 plate is drawn from that class. The same holds
         // for the back, left and right positions below.
@@ -232,7 +232,7 @@ public partial class PMC : ComponentBase
     /// Same restore as the front plates, keyed by "back_plate". The position key must match the key
     /// used in the config dictionaries exactly, or the lookup will not find the entry.
     /// </summary>
-    private void undoPMC_Tier3_Back_Plates()
+    private void UndoPMC_Tier3_Back_Plates()
     {
         _pmc_PlateClass_Tier3_Back_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["2"];
         _pmc_PlateClass_Tier3_Back_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["back_plate"]["3"];
@@ -244,7 +244,7 @@ public partial class PMC : ComponentBase
     /// The back defaults mirror the front ones, so all four positions start with the same
     /// 0/15/70/10/5 split.
     /// </summary>
-    private void defaultPMC_Tier3_Back_Plates()
+    private void DefaultPMC_Tier3_Back_Plates()
     {
         _pmc_PlateClass_Tier3_Back_Class2 = 0;
         _pmc_PlateClass_Tier3_Back_Class3 = 15;
@@ -256,7 +256,7 @@ public partial class PMC : ComponentBase
     /// The property names say LeftSide, while the config key is "left_side_plate". The method name
     /// only says Left, so search by the key when tracing data.
     /// </summary>
-    private void undoPMC_Tier3_Left_Plates()
+    private void UndoPMC_Tier3_Left_Plates()
     {
         _pmc_PlateClass_Tier3_LeftSide_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["2"];
         _pmc_PlateClass_Tier3_LeftSide_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["3"];
@@ -264,7 +264,7 @@ public partial class PMC : ComponentBase
         _pmc_PlateClass_Tier3_LeftSide_Class5 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["5"];
         _pmc_PlateClass_Tier3_LeftSide_Class6 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["left_side_plate"]["6"];
     }
-    private void defaultPMC_Tier3_Left_Plates()
+    private void DefaultPMC_Tier3_Left_Plates()
     {
         _pmc_PlateClass_Tier3_LeftSide_Class2 = 0;
         _pmc_PlateClass_Tier3_LeftSide_Class3 = 15;
@@ -275,7 +275,7 @@ public partial class PMC : ComponentBase
     /// <summary>
     /// The right side follows the same pattern as the left, keyed by "right_side_plate".
     /// </summary>
-    private void undoPMC_Tier3_Right_Plates()
+    private void UndoPMC_Tier3_Right_Plates()
     {
         _pmc_PlateClass_Tier3_RightSide_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["2"];
         _pmc_PlateClass_Tier3_RightSide_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["3"];
@@ -283,7 +283,7 @@ public partial class PMC : ComponentBase
         _pmc_PlateClass_Tier3_RightSide_Class5 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["5"];
         _pmc_PlateClass_Tier3_RightSide_Class6 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier3["right_side_plate"]["6"];
     }
-    private void defaultPMC_Tier3_Right_Plates()
+    private void DefaultPMC_Tier3_Right_Plates()
     {
         _pmc_PlateClass_Tier3_RightSide_Class2 = 0;
         _pmc_PlateClass_Tier3_RightSide_Class3 = 15;
@@ -497,7 +497,7 @@ public partial class PMC : ComponentBase
     /// The tier 4 restore reads from Tier4 in OriginalConfig. Copying a block from another tier
     /// without changing the tier property would restore the wrong tier's values.
     /// </summary>
-    private void undoPMC_Tier4_Front_Plates()
+    private void UndoPMC_Tier4_Front_Plates()
     {
         _pmc_PlateClass_Tier4_Front_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["front_plate"]["2"];
         _pmc_PlateClass_Tier4_Front_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["front_plate"]["3"];
@@ -509,7 +509,7 @@ public partial class PMC : ComponentBase
     /// Tier 4 defaults add up to 100 (0 + 1 + 50 + 39 + 10). Compared with tier 3, weight moves
     /// from classes 3 and 4 toward classes 5 and 6.
     /// </summary>
-    private void defaultPMC_Tier4_Front_Plates()
+    private void DefaultPMC_Tier4_Front_Plates()
     {
         // Each assignment goes through the setter, so resetting to defaults also updates the live
         // config and calls UpdateView once per class, five times per position.
@@ -525,7 +525,7 @@ public partial class PMC : ComponentBase
     /// The back plate defaults below repeat the front split, so all tier 4 positions share the
     /// 0/1/50/39/10 split unless the user edits one.
     /// </summary>
-    private void undoPMC_Tier4_Back_Plates()
+    private void UndoPMC_Tier4_Back_Plates()
     {
         _pmc_PlateClass_Tier4_Back_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["back_plate"]["2"];
         _pmc_PlateClass_Tier4_Back_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["back_plate"]["3"];
@@ -533,7 +533,7 @@ public partial class PMC : ComponentBase
         _pmc_PlateClass_Tier4_Back_Class5 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["back_plate"]["5"];
         _pmc_PlateClass_Tier4_Back_Class6 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["back_plate"]["6"];
     }
-    private void defaultPMC_Tier4_Back_Plates()
+    private void DefaultPMC_Tier4_Back_Plates()
     {
         _pmc_PlateClass_Tier4_Back_Class2 = 0;
         _pmc_PlateClass_Tier4_Back_Class3 = 1;
@@ -545,7 +545,7 @@ public partial class PMC : ComponentBase
     /// The left side restore uses "left_side_plate". It must use the same key as the matching
     /// LeftSide properties' getters and setters.
     /// </summary>
-    private void undoPMC_Tier4_Left_Plates()
+    private void UndoPMC_Tier4_Left_Plates()
     {
         _pmc_PlateClass_Tier4_LeftSide_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["left_side_plate"]["2"];
         _pmc_PlateClass_Tier4_LeftSide_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["left_side_plate"]["3"];
@@ -557,7 +557,7 @@ public partial class PMC : ComponentBase
     /// These match the other tier 4 positions. If you change one position's defaults, check whether
     /// the others are meant to stay identical.
     /// </summary>
-    private void defaultPMC_Tier4_Left_Plates()
+    private void DefaultPMC_Tier4_Left_Plates()
     {
         _pmc_PlateClass_Tier4_LeftSide_Class2 = 0;
         _pmc_PlateClass_Tier4_LeftSide_Class3 = 1;
@@ -569,7 +569,7 @@ public partial class PMC : ComponentBase
     /// The right side restore reads the original "right_side_plate" values for tier 4 and writes
     /// them back through the setters.
     /// </summary>
-    private void undoPMC_Tier4_Right_Plates()
+    private void UndoPMC_Tier4_Right_Plates()
     {
         _pmc_PlateClass_Tier4_RightSide_Class2 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["right_side_plate"]["2"];
         _pmc_PlateClass_Tier4_RightSide_Class3 = ModConfig.OriginalConfig.GeneralConfig.PlateClasses.Pmc.Tier4["right_side_plate"]["3"];
@@ -580,7 +580,7 @@ public partial class PMC : ComponentBase
     /// <summary>
     /// Same tier 4 default split as the other positions. The total stays at 100.
     /// </summary>
-    private void defaultPMC_Tier4_Right_Plates()
+    private void DefaultPMC_Tier4_Right_Plates()
     {
         _pmc_PlateClass_Tier4_RightSide_Class2 = 0;
         _pmc_PlateClass_Tier4_RightSide_Class3 = 1;
