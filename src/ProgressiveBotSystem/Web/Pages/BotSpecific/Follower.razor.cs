@@ -392,9 +392,9 @@ public class Follower : ComponentBase
         // The blacklist key is then cleared explicitly, because list edits do not go through
         // UpdateView.
         FollowerLootBlacklist.Clear();
-        foreach (var blacklist in Globals.ModConfig.OriginalConfig.FollowerBots.LootConfig.Blacklist)
+        foreach (var id in Globals.ModConfig.OriginalConfig.FollowerBots.LootConfig.Blacklist)
         {
-            FollowerLootBlacklist.Add(blacklist);
+            FollowerLootBlacklist.Add(id);
         }
         // The list now equals the original, so it is no longer a pending change.
         MainLayout.pendingChanges.Remove("FollowerLootBlacklist");
