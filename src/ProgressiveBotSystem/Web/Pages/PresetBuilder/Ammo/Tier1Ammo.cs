@@ -15,7 +15,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Ammo
     public class Tier1Ammo : ComponentBase
     {
         [Inject]
-        private DataLoader dataloader { get; set; }
+        private DataLoader DataLoader { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -32,7 +32,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Ammo
                     content.OpenComponent<TierAmmoEditorComponent>(3);
                     // The editor gets the tier 1 entry of the loaded tier data, so this index must
                     // agree with the "1" passed as Tier below.
-                    content.AddComponentParameter(4, "AmmoData", dataloader.AllTierDataClean.Tiers[1].AmmoData);
+                    content.AddComponentParameter(4, "AmmoData", DataLoader.AllTierDataClean.Tiers[1].AmmoData);
                     content.AddComponentParameter(5, "Tier", "1");
                     content.CloseComponent();
                 }

@@ -15,7 +15,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Ammo
     public class Tier5Ammo : ComponentBase
     {
         [Inject]
-        private DataLoader dataloader { get; set; }
+        private DataLoader DataLoader { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -32,7 +32,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Ammo
                     content.OpenComponent<TierAmmoEditorComponent>(3);
                     // The editor gets the tier 5 entry of the loaded tier data, so this index must
                     // agree with the "5" passed as Tier below.
-                    content.AddComponentParameter(4, "AmmoData", dataloader.AllTierDataClean.Tiers[5].AmmoData);
+                    content.AddComponentParameter(4, "AmmoData", DataLoader.AllTierDataClean.Tiers[5].AmmoData);
                     content.AddComponentParameter(5, "Tier", "5");
                     content.CloseComponent();
                 }

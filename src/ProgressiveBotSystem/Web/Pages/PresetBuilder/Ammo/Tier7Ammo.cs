@@ -15,7 +15,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Ammo;
 [Layout(typeof(MainLayout))]
 public class Tier7Ammo : ComponentBase
 {
-    [Inject] private DataLoader dataloader { get; set; } = null!;
+    [Inject] private DataLoader DataLoader { get; set; } = null!;
     protected override void BuildRenderTree(RenderTreeBuilder __builder)
     {
         // Sequence numbers are fixed per source position so the renderer can diff between renders;
@@ -32,7 +32,7 @@ public class Tier7Ammo : ComponentBase
                 // Indexes Tiers by the key 7; the page assumes that tier exists in the loaded
                 // data.
                 __builder2.AddComponentParameter(4, "AmmoData", 
-                    dataloader.AllTierDataClean.Tiers[7].AmmoData);
+                    DataLoader.AllTierDataClean.Tiers[7].AmmoData);
                 // Tier is passed as the string "7", separate from the numeric key used above.
                 __builder2.AddComponentParameter(5, "Tier", "7");
                 __builder2.CloseComponent();

@@ -19,7 +19,7 @@ public class Tier1Appearance : ComponentBase
     /// Dependency injection fills this before the first render, so the default! placeholder is
     /// never read.
     /// </summary>
-    [Inject] private DataLoader dataloader { get; set; } = default!;
+    [Inject] private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -34,7 +34,7 @@ public class Tier1Appearance : ComponentBase
                 content.OpenComponent<TierAppearanceEditorComponent>(3);
                 // The tier number is the index. The Tier string below must match it, or the editor
                 // shows one tier's appearance under another's label.
-                content.AddComponentParameter(4, "AppearanceData", dataloader.AllTierDataClean.Tiers[1].AppearanceData);
+                content.AddComponentParameter(4, "AppearanceData", DataLoader.AllTierDataClean.Tiers[1].AppearanceData);
                 content.AddComponentParameter(5, "Tier", "1");
                 content.CloseComponent();
                 return;

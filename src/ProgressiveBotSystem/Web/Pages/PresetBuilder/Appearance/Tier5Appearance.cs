@@ -15,7 +15,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Appearance
     public class Tier5Appearance : ComponentBase
     {
         [Inject]
-        private DataLoader dataloader { get; set; }
+        private DataLoader DataLoader { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -32,7 +32,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Appearance
                     content.OpenComponent<TierAppearanceEditorComponent>(3);
                     // The editor gets the tier 5 entry of the loaded tier data, so this index must
                     // agree with the "5" passed as Tier below.
-                    content.AddComponentParameter(4, "AppearanceData", dataloader.AllTierDataClean.Tiers[5].AppearanceData);
+                    content.AddComponentParameter(4, "AppearanceData", DataLoader.AllTierDataClean.Tiers[5].AppearanceData);
                     content.AddComponentParameter(5, "Tier", "5");
                     content.CloseComponent();
                 }

@@ -16,7 +16,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Chances;
 public class Tier2Chances : ComponentBase
 {
     [Inject]
-    private DataLoader dataloader { get; set; } = default!;
+    private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -31,7 +31,7 @@ public class Tier2Chances : ComponentBase
                 content.OpenComponent<TierChancesEditorComponent>(3);
                 // Parameters are matched by name string at runtime, so these names must equal the
                 // editor's property names.
-                content.AddComponentParameter(4, "ChancesData", dataloader.AllTierDataClean.Tiers[2].ChancesData);
+                content.AddComponentParameter(4, "ChancesData", DataLoader.AllTierDataClean.Tiers[2].ChancesData);
                 content.AddComponentParameter(5, "Tier", "2");
                 content.CloseComponent();
                 // Ends the fragment here so the notice below is not rendered as well.

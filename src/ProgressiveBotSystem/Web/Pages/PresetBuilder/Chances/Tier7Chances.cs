@@ -20,7 +20,7 @@ public class Tier7Chances : ComponentBase
     /// Dependency injection fills this before the first render, so the default! placeholder is
     /// never read.
     /// </summary>
-    [Inject] private DataLoader dataloader { get; set; } = default!;
+    [Inject] private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -35,7 +35,7 @@ public class Tier7Chances : ComponentBase
                 content.OpenComponent<TierChancesEditorComponent>(3);
                 // The tier number is the index. The Tier string below must match it, or the editor
                 // shows one tier's data under another's label.
-                content.AddComponentParameter(4, "ChancesData", dataloader.AllTierDataClean.Tiers[7].ChancesData);
+                content.AddComponentParameter(4, "ChancesData", DataLoader.AllTierDataClean.Tiers[7].ChancesData);
                 content.AddComponentParameter(5, "Tier", "7");
                 content.CloseComponent();
                 return;

@@ -16,7 +16,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Equipment;
 public class Tier3Equipment : ComponentBase
 {
     [Inject]
-    private DataLoader dataloader { get; set; } = default!;
+    private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -31,7 +31,7 @@ public class Tier3Equipment : ComponentBase
                 content.OpenComponent<TierEquipmentEditorComponent>(3);
                 // Parameters are matched by name string at runtime, so these names must equal the
                 // editor's property names.
-                content.AddComponentParameter(4, "EquipmentData", dataloader.AllTierDataClean.Tiers[3].EquipmentData);
+                content.AddComponentParameter(4, "EquipmentData", DataLoader.AllTierDataClean.Tiers[3].EquipmentData);
                 content.AddComponentParameter(5, "Tier", "3");
                 content.CloseComponent();
                 // Ends the fragment here so the notice below is not rendered as well.
