@@ -60,7 +60,7 @@ public class Presets : ComponentBase
                     {
                         cardContent.OpenComponent<MudStack>(9);
                         cardContent.AddComponentParameter(10, "Spacing", 2);
-                        cardContent.AddComponentParameter(11, "AlignItems", (AlignItems?)AlignItems.Center);
+                        cardContent.AddComponentParameter(11, "AlignItems", AlignItems.Center);
                         cardContent.AddAttribute(12, "ChildContent", (RenderFragment)(stack =>
                         {
                             AddText(stack, 13, Typo.h4, "Editor is now live! Have fun!");

@@ -525,7 +525,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                                     .Select(id => new PresetItemView
                                     {
                                         Id = id,
-                                        DisplayName = GetOrAddCachedName((MongoId)id),
+                                        DisplayName = GetOrAddCachedName(id),
                                         Category = genCategory,
                                         CurrentDropZone = $"Available-{genCategory}",
                                         botType = botTypeName,
@@ -540,7 +540,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                                 items.AddRange(
                                     generationData.Whitelist.Select(kvp => new PresetItemView
                                     {
-                                        Id = (string)kvp.Key,
+                                        Id = kvp.Key,
                                         DisplayName = GetOrAddCachedName(kvp.Key),
                                         Category = genCategory,
                                         CurrentDropZone = genCategory,
@@ -624,7 +624,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
     private string GetOrAddCachedName(MongoId itemId)
     {
         if (_cachedItems.TryGetValue(itemId, out var cachedName))
-            return string.IsNullOrEmpty(cachedName) ? (string)itemId : cachedName;
+            return string.IsNullOrEmpty(cachedName) ? itemId : cachedName;
 
         _cachedItems[itemId] = ItemHelper.GetItemName(itemId);
         return GetOrAddCachedName(itemId);
