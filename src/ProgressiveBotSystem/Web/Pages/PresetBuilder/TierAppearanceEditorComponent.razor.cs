@@ -514,8 +514,8 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
             // For example, Tier "2", botType "pmcUsec", category "body" and id "abc" give
             // "Tier2_pmcUsec_body_abc". The weight key adds "_weight" to the end. Added and
             // removed entries share the same key, and only one of the two can be true at a time.
-            string pendingChangeKeyAdd = $"Tier{Tier}_{botType}_{category}_{item.Id}";
-            string pendingWeightKey = pendingChangeKeyAdd + "_weight";
+            string pendingItemKey = $"Tier{Tier}_{botType}_{category}_{item.Id}";
+            string pendingWeightKey = pendingItemKey + "_weight";
 
             if (!_originalBotTypes.TryGetValue(botType, out var originalList))
                 return;
@@ -534,20 +534,20 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
 
             if (wasAdded)
             {
-                MainLayout.AppearanceAddedItems.Add(pendingChangeKeyAdd);
+                MainLayout.AppearanceAddedItems.Add(pendingItemKey);
             }
             else
             {
-                MainLayout.AppearanceAddedItems.Remove(pendingChangeKeyAdd);
+                MainLayout.AppearanceAddedItems.Remove(pendingItemKey);
             }
 
             if (wasRemoved)
             {
-                MainLayout.AppearanceRemovedItems.Add(pendingChangeKeyAdd);
+                MainLayout.AppearanceRemovedItems.Add(pendingItemKey);
             }
             else
             {
-                MainLayout.AppearanceRemovedItems.Remove(pendingChangeKeyAdd);
+                MainLayout.AppearanceRemovedItems.Remove(pendingItemKey);
             }
 
             if (weightEdited)
@@ -561,15 +561,15 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
 
             // UpdateView is called only when the key's membership in pendingChanges needs to flip,
             // so repeated edits that keep the same state make no further calls.
-            bool oldChangeItemAdd = MainLayout.pendingChanges.Contains(pendingChangeKeyAdd);
+            bool oldChangeItem = MainLayout.pendingChanges.Contains(pendingItemKey);
             bool oldChangeWeight = MainLayout.pendingChanges.Contains(pendingWeightKey);
 
-            bool newChangeItemAdd = wasAdded || wasRemoved;
+            bool newChangeItem = wasAdded || wasRemoved;
             bool newChangeWeight = weightEdited;
 
-            if (oldChangeItemAdd != newChangeItemAdd)
+            if (oldChangeItem != newChangeItem)
             {
-                Utils.UpdateView(pendingChangeKeyAdd);
+                Utils.UpdateView(pendingItemKey);
             }
 
             if (oldChangeWeight != newChangeWeight)

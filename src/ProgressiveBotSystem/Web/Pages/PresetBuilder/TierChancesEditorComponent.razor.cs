@@ -452,8 +452,8 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
             foreach (var prop in typeof(ChancesTierData).GetProperties())
             {
                 var botTypeName = prop.Name;
-                var tierProp = prop.GetValue(ChancesData) as BotChancesData;
-                if (tierProp == null)
+                var botChancesData = prop.GetValue(ChancesData) as BotChancesData;
+                if (botChancesData == null)
                 {
                     _botTypes[botTypeName] = new List<PresetItemView>();
                     continue;
@@ -466,7 +466,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                 // category can therefore appear more than once.
                 foreach (var botProp in typeof(BotChancesData).GetProperties())
                 {
-                    var botChances = botProp.GetValue(tierProp) as ApbsChances;
+                    var botChances = botProp.GetValue(botChancesData) as ApbsChances;
                     if (botChances is null)
                     {
                         continue;
@@ -831,10 +831,10 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
         // Reads the mapping file named after the category from the mod's generated-mappings
         // folder.
         var filePath = Path.Combine(Path.Combine(ModConfig._modPath, "GeneratedVanillaMappings-DO_NOT_TOUCH"), category + ".json");
-        return LoadIdsForCategory(filePath);
+        return LoadIdsFromFile(filePath);
     }
     
-    private List<string> LoadIdsForCategory(string path)
+    private List<string> LoadIdsFromFile(string path)
     {
         if (!File.Exists(path))
             return new List<string>();

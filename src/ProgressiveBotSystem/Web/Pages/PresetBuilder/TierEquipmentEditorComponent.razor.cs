@@ -475,9 +475,9 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
     /// </summary>
     private string GetOrAddCachedName(MongoId itemId)
     {
-        if (_cachedItems.TryGetValue(itemId, out var s))
+        if (_cachedItems.TryGetValue(itemId, out var cachedName))
         {
-            return !string.IsNullOrEmpty(s) ? s : itemId;   // cache hit
+            return !string.IsNullOrEmpty(cachedName) ? cachedName : itemId;   // cache hit
         }
 
         _cachedItems[itemId] = ItemHelper.GetItemName(itemId);  // cache miss
