@@ -410,7 +410,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                     // Pockets and primary-weapon checks compare against these strings.
                     var category = $"{slotKey}";
 
-                    // 1) build the used items
+                    // Build the used items
                     usedItems.AddRange(
                         inventoryGroup.Select(itemKvp => new PresetItemView
                         {
@@ -422,7 +422,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                         })
                     );
 
-                    // 2) build the master list of available items
+                    // Build the master list of available items
                     if (!this._masterItemsPerCategory.ContainsKey(category))
                     {
                         this._masterItemsPerCategory[category] =
@@ -439,7 +439,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                     }
                 }
 
-                // 3) stuff them into your two dictionaries
+                // Store them in the two dictionaries
                 this._botTypes[botTypeName]         = usedItems;
                 // The snapshot is a separate copy. Weight edits on the live items then cannot
                 // alter the baseline used to detect changes.
@@ -575,7 +575,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 		    var itemKey   = $"Tier{Tier}_{botType}_{category}_{item.Id}";
 		    var weightKey = itemKey + "_weight";
 
-		    // 1) Figure out whether this is an "add", "remove", or "weight-only" change
+		    // Figure out whether this is an "add", "remove", or "weight-only" change
 		    if (!_originalBotTypes.TryGetValue(botType, out var originalList))
 		        return;
 
@@ -599,7 +599,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 		        && ((original != null && current.Weight != original.Weight)
 		            || (original == null && current.Weight != 1));
 
-		    // 2) Now sync the three pending-sets (Added / Removed / Weight) in one spot
+		    // Sync the three pending-sets (Added / Removed / Weight) in one spot
 		    if (isAdded)
 		    {
 		        // treat as a "create" change
@@ -630,7 +630,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 		        MainLayout.EquipmentWeightChanges.Remove(weightKey);
 		    }
 
-		    // 3) Keep MainLayout.pendingChanges in step:
+		    // Keep MainLayout.pendingChanges in step:
 		    //    - itemKey is toggled when the added/removed state no longer matches its flag
 		    //    - weightKey is toggled when the weight state no longer matches its flag
 		    bool unsavedItem      = isAdded || isRemoved;
