@@ -12,14 +12,14 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Appearance;
 /// Routable page for this tier's appearance. The route and the index below must name the same tier.
 /// </summary>
 [Layout(typeof(MainLayout))]
-[Route("/progressivebotsystem/presets/tier4/appearance")]
-public class Tier4Appearance : ComponentBase
+[Route("/progressivebotsystem/presets/tier3/appearance")]
+public class Tier3Appearance : ComponentBase
 {
     /// <summary>
     /// Dependency injection fills this before the first render, so the default! placeholder is
     /// never read.
     /// </summary>
-    [Inject] private DataLoader dataloader { get; set; } = default!;
+    [Inject] private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -34,8 +34,8 @@ public class Tier4Appearance : ComponentBase
                 content.OpenComponent<TierAppearanceEditorComponent>(3);
                 // The tier number is the index. The Tier string below must match it, or the editor
                 // shows one tier's appearance under another's label.
-                content.AddComponentParameter(4, "AppearanceData", dataloader.AllTierDataClean.Tiers[4].AppearanceData);
-                content.AddComponentParameter(5, "Tier", "4");
+                content.AddComponentParameter(4, "AppearanceData", DataLoader.AllTierDataClean.Tiers[3].AppearanceData);
+                content.AddComponentParameter(5, "Tier", "3");
                 content.CloseComponent();
                 return;
             }

@@ -6,21 +6,20 @@ using ProgressiveBotSystem.Helpers;
 using ProgressiveBotSystem.Web.Shared;
 using ProgressiveBotSystem.Globals;
 
-namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Chances;
+namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Appearance;
 
 /// <summary>
-/// Routable page for this tier's item chances. The route and the index below must name the same
-/// tier.
+/// Routable page for this tier's appearance. The route and the index below must name the same tier.
 /// </summary>
 [Layout(typeof(MainLayout))]
-[Route("/progressivebotsystem/presets/tier6/chances")]
-public class Tier6Chances : ComponentBase
+[Route("/progressivebotsystem/presets/tier4/appearance")]
+public class Tier4Appearance : ComponentBase
 {
     /// <summary>
     /// Dependency injection fills this before the first render, so the default! placeholder is
     /// never read.
     /// </summary>
-    [Inject] private DataLoader dataloader { get; set; } = default!;
+    [Inject] private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -32,11 +31,11 @@ public class Tier6Chances : ComponentBase
             // reload.
             if (ModConfig.Config.UsePreset)
             {
-                content.OpenComponent<TierChancesEditorComponent>(3);
+                content.OpenComponent<TierAppearanceEditorComponent>(3);
                 // The tier number is the index. The Tier string below must match it, or the editor
-                // shows one tier's data under another's label.
-                content.AddComponentParameter(4, "ChancesData", dataloader.AllTierDataClean.Tiers[6].ChancesData);
-                content.AddComponentParameter(5, "Tier", "6");
+                // shows one tier's appearance under another's label.
+                content.AddComponentParameter(4, "AppearanceData", DataLoader.AllTierDataClean.Tiers[4].AppearanceData);
+                content.AddComponentParameter(5, "Tier", "4");
                 content.CloseComponent();
                 return;
             }

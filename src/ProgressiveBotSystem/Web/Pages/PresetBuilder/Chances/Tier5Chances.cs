@@ -6,20 +6,21 @@ using ProgressiveBotSystem.Helpers;
 using ProgressiveBotSystem.Web.Shared;
 using ProgressiveBotSystem.Globals;
 
-namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Appearance;
+namespace ProgressiveBotSystem.Web.Pages.PresetBuilder.Chances;
 
 /// <summary>
-/// Routable page for this tier's appearance. The route and the index below must name the same tier.
+/// Routable page for this tier's item chances. The route and the index below must name the same
+/// tier.
 /// </summary>
 [Layout(typeof(MainLayout))]
-[Route("/progressivebotsystem/presets/tier3/appearance")]
-public class Tier3Appearance : ComponentBase
+[Route("/progressivebotsystem/presets/tier5/chances")]
+public class Tier5Chances : ComponentBase
 {
     /// <summary>
     /// Dependency injection fills this before the first render, so the default! placeholder is
     /// never read.
     /// </summary>
-    [Inject] private DataLoader dataloader { get; set; } = default!;
+    [Inject] private DataLoader DataLoader { get; set; } = default!;
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -31,11 +32,11 @@ public class Tier3Appearance : ComponentBase
             // reload.
             if (ModConfig.Config.UsePreset)
             {
-                content.OpenComponent<TierAppearanceEditorComponent>(3);
+                content.OpenComponent<TierChancesEditorComponent>(3);
                 // The tier number is the index. The Tier string below must match it, or the editor
-                // shows one tier's appearance under another's label.
-                content.AddComponentParameter(4, "AppearanceData", dataloader.AllTierDataClean.Tiers[3].AppearanceData);
-                content.AddComponentParameter(5, "Tier", "3");
+                // shows one tier's data under another's label.
+                content.AddComponentParameter(4, "ChancesData", DataLoader.AllTierDataClean.Tiers[5].ChancesData);
+                content.AddComponentParameter(5, "Tier", "5");
                 content.CloseComponent();
                 return;
             }
