@@ -11,7 +11,7 @@ namespace ProgressiveBotSystem.Web.Core;
 /// </summary>
 public static class Utils
 {
-    public static HashSet<string> callerList = new HashSet<string>();
+    public static HashSet<string> CallerList = new HashSet<string>();
 
     /// <summary>
     /// Marks the key pending when the value differs from the original and clears it when they are

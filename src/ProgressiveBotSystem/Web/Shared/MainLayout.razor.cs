@@ -554,7 +554,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
         AppearanceAddedItems.Clear();
         AppearanceRemovedItems.Clear();
         AppearanceWeightChanges.Clear();
-        Utils.callerList.Clear();
+        Utils.CallerList.Clear();
     }
 
     /// <summary>
