@@ -1056,8 +1056,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
                     slotDict[slot] = items;
                 }
 
-                var mongoId = new MongoId(id);
-                action(items, mongoId);
+                action(items, new MongoId(id));
             }
 
             // Removals run before additions. An id that is both removed and re-added therefore
@@ -1137,8 +1136,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
                     botData[ammoType] = items;
                 }
 
-                var mongoId = new MongoId(id);
-                action(items, mongoId);
+                action(items, new MongoId(id));
             }
 
             foreach (var item in AmmoRemovedItems)
@@ -1221,10 +1219,10 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
                     // The key is split into at most four parts, so the item id (the fourth part)
                     // keeps any underscores. The other parts are compared case-sensitively here,
                     // while ApplyDictChanges compares the category name without regard to case.
-                    var rk = rawKey.Split('_', 4);
-                    if (rk.Length != 4 || rk[0] != "Tier" + tier || rk[1] != botType || rk[2] != itemKey) continue;
+                    var keyParts = rawKey.Split('_', 4);
+                    if (keyParts.Length != 4 || keyParts[0] != "Tier" + tier || keyParts[1] != botType || keyParts[2] != itemKey) continue;
 
-                    var itemId = rk[3];
+                    var itemId = keyParts[3];
                     var mongoId = new MongoId(itemId);
 
                     // A key that is in both the added and the removed sets is treated as added,
@@ -1293,8 +1291,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
                     // accepts string keys.
                     if (dict is System.Collections.Generic.Dictionary<MongoId, double>)
                     {
-                        var mongoId = new MongoId(itemId);
-                        dict[mongoId] = kvp.Value;
+                        dict[new MongoId(itemId)] = kvp.Value;
                     }
                     else
                     {
@@ -1322,8 +1319,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
             {
                 // A stored weight is used once and then removed, so step 3 does not reapply it.
                 // With no stored weight, the item gets a weight of 1.
-                var weight = AppearanceWeightChanges.TryGetValue(key + "_weight", out var w) ? w : 1;
-                dict[id] = weight;
+                dict[id] = AppearanceWeightChanges.TryGetValue(key + "_weight", out var w) ? w : 1;
                 AppearanceWeightChanges.Remove(key + "_weight");
             });
 
