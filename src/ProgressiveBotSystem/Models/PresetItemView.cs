@@ -9,7 +9,7 @@ public class PresetItemView
     public string DisplayName { get; set; } = string.Empty;
     public string Category { get; set; } = string.Empty;
     public string CurrentDropZone { get; set; } = string.Empty;
-    public string botType { get; set; } = string.Empty;
+    public string BotType { get; set; } = string.Empty;
     public double Weight { get; set; }
     public bool IsGenerationItem { get; set; }
 }

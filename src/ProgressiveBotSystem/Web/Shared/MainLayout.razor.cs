@@ -873,7 +873,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
         {
             { x => x.ChangeHashSet, pendingChanges },
             { x => x.ButtonText, "OK" },
-            { x => x.showCancel, false },
+            { x => x.ShowCancel, false },
             { x => x.Color, Color.Primary }
         };
 

@@ -58,7 +58,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
                     Weight = i.Weight,
                     DisplayName = i.DisplayName,
                     CurrentDropZone = i.CurrentDropZone,
-                    botType = i.botType,
+                    BotType = i.BotType,
                     IsGenerationItem = i.IsGenerationItem
                 })
                 .ToList();
@@ -121,7 +121,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
                             Category = category,
                             CurrentDropZone = category,
                             Weight = item.Value,
-                            botType = botType
+                            BotType = botType
                         });
                     }
                     
@@ -137,7 +137,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
                                 DisplayName = GetOrAddCachedName(id),
                                 Category = category,
                                 CurrentDropZone = $"Available-{category}",
-                                botType = botType,
+                                BotType = botType,
                                 Weight = 1.0
                             })
                             .ToList();
@@ -153,7 +153,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
                     Id = i.Id,
                     Category = i.Category,
                     Weight = i.Weight,
-                    botType = i.botType,
+                    BotType = i.BotType,
                 }).ToList();
             }
         }
@@ -206,7 +206,7 @@ public class TierAmmoEditorComponent : ComponentBase, IDisposable
     {
         // The available row is the master row that every bot type shares, so the used list gets
         // its own copy of it.
-        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, botType = botType, Weight = item.Weight };
+        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, BotType = botType, Weight = item.Weight };
         PresetItemView? removed = null;
         if (_originalBotTypes.TryGetValue(botType, out var originalList))
         {

@@ -259,7 +259,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
                         Weight = i.Weight,
                         DisplayName = i.DisplayName,
                         CurrentDropZone = i.CurrentDropZone,
-                        botType = i.botType,
+                        BotType = i.BotType,
                         IsGenerationItem = i.IsGenerationItem,
                     })
                     .ToList();
@@ -377,7 +377,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
                                     DisplayName = GetOrAddCachedName(id),
                                     Category = slot,
                                     CurrentDropZone = $"Available-{slot}",
-                                    botType = botTypeName,
+                                    BotType = botTypeName,
                                     Weight = 1
                                 })
                                 .ToList();
@@ -394,7 +394,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
                             DisplayName = GetOrAddCachedName(itemId),
                             Category = slot,
                             CurrentDropZone = slot,
-                            botType = botTypeName,
+                            BotType = botTypeName,
                             Weight = weight,
                         };
 
@@ -412,7 +412,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
                                 DisplayName = presetItem.DisplayName,
                                 Category = slot,
                                 CurrentDropZone = $"Available-{slot}",
-                                botType = botTypeName,
+                                BotType = botTypeName,
                                 Weight = 1
                             });
                         }
@@ -429,7 +429,7 @@ namespace ProgressiveBotSystem.Web.Pages.PresetBuilder
                     DisplayName = i.DisplayName,
                     Category = i.Category,
                     Weight = i.Weight,
-                    botType = i.botType,
+                    BotType = i.BotType,
                     CurrentDropZone = i.CurrentDropZone
                 })
                 .ToList();

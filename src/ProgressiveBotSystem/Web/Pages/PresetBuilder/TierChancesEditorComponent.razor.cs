@@ -343,8 +343,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                     card.AddAttribute(2, "Variant", Variant.Filled);
                     card.AddAttribute(3, "Color", Color.Primary);
                     // The card passes the shared master PresetItemView itself. MoveToUsed adds
-                    // that same instance to the bot type's list, so the master list and the
-                    // assigned list then share one object.
+                    // a copy of it to the bot type's list.
                     card.AddAttribute(4, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => MoveToUsed(botType, category, item)));
                     card.AddAttribute(5, "ChildContent", (RenderFragment)(text => text.AddContent(0, "<")));
                     card.CloseComponent();
@@ -390,7 +389,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                     Weight = i.Weight,
                     DisplayName = i.DisplayName,
                     CurrentDropZone = i.CurrentDropZone,
-                    botType = i.botType,
+                    BotType = i.BotType,
                     IsGenerationItem = i.IsGenerationItem
                 })
                 .ToList();
@@ -497,7 +496,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                                     Category = categoryName,
                                     CurrentDropZone = categoryName,
                                     Weight = weight,
-                                    botType = botTypeName,
+                                    BotType = botTypeName,
                                     IsGenerationItem = false
                                 });
                             }
@@ -528,7 +527,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                                         DisplayName = GetOrAddCachedName(id),
                                         Category = genCategory,
                                         CurrentDropZone = $"Available-{genCategory}",
-                                        botType = botTypeName,
+                                        BotType = botTypeName,
                                         Weight = 1.0,
                                         IsGenerationItem = true
                                     })
@@ -545,7 +544,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                                         Category = genCategory,
                                         CurrentDropZone = genCategory,
                                         Weight = kvp.Value,
-                                        botType = botTypeName,
+                                        BotType = botTypeName,
                                         IsGenerationItem = true
                                     })
                                 );
@@ -581,7 +580,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
                         DisplayName = i.DisplayName,
                         Category = i.Category,
                         CurrentDropZone = i.CurrentDropZone,
-                        botType = i.botType,
+                        BotType = i.BotType,
                         Weight = i.Weight,
                         IsGenerationItem = i.IsGenerationItem
                     })
@@ -657,7 +656,7 @@ public class TierChancesEditorComponent : ComponentBase, IDisposable
     {
         // The available row is the master row that every bot type shares, so the used list gets
         // its own copy of it.
-        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, botType = botType, Weight = item.Weight, IsGenerationItem = item.IsGenerationItem };
+        item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, CurrentDropZone = category, BotType = botType, Weight = item.Weight, IsGenerationItem = item.IsGenerationItem };
         PresetItemView? originalItem = null;
         if (_originalBotTypes.TryGetValue(botType, out var originalItems))
         {

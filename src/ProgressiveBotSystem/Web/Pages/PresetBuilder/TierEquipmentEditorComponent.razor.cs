@@ -351,7 +351,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                     Weight = i.Weight,
                     DisplayName = i.DisplayName,
                     CurrentDropZone = i.CurrentDropZone,
-                    botType = i.botType,
+                    BotType = i.BotType,
                     IsGenerationItem = i.IsGenerationItem
                 })
                 .ToList();
@@ -418,7 +418,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                             DisplayName = GetOrAddCachedName(itemKvp.Key),
                             Category    = category,
                             Weight      = itemKvp.Value,
-                            botType     = botTypeName,
+                            BotType     = botTypeName,
                         })
                     );
 
@@ -432,7 +432,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                                     Id          = id,
                                     DisplayName = GetOrAddCachedName(id),
                                     Category    = category,
-                                    botType     = botTypeName,
+                                    BotType     = botTypeName,
                                     Weight      = 1,
                                 })
                                 .ToList();
@@ -449,7 +449,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
                         Id = i.Id,
                         DisplayName = i.DisplayName,
                         Category = i.Category,
-                        botType = i.botType,
+                        BotType = i.BotType,
                         Weight = i.Weight,
                     })
                     .ToList();
@@ -521,7 +521,7 @@ public class TierEquipmentEditorComponent : ComponentBase, IDisposable
 
 		    // The available row is the master row that every bot type shares, so the used list
 		    // gets its own copy of it.
-		    item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, botType = botType, Weight = item.Weight };
+		    item = new PresetItemView { Id = item.Id, DisplayName = item.DisplayName, Category = category, BotType = botType, Weight = item.Weight };
 
 		    // look up the original weight for this bot and category
 		    if (_originalBotTypes.TryGetValue(botType, out var originalList))
