@@ -25,7 +25,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
     [Inject] private IJSRuntime Js { get; set; }
     [Inject] private IDialogService DialogService { get; set; } = null!;
     [Inject] private ISnackbar Snackbar { get; set; } = null!;
-    [Inject] private DataLoader Dataloader { get; set; } = null!;
+    [Inject] private DataLoader DataLoader { get; set; } = null!;
     [Inject] private NavigationManager NavManager { get; set; } = null!;
 
     /// <summary>
@@ -953,34 +953,34 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
     /// </summary>
     private void ApplyPresetChanges()
     {
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[1].EquipmentData, "1");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[2].EquipmentData, "2");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[3].EquipmentData, "3");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[4].EquipmentData, "4");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[5].EquipmentData, "5");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[6].EquipmentData, "6");
-        ApplyEquipmentChangesToTier(Dataloader.AllTierDataClean.Tiers[7].EquipmentData, "7");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[1].AmmoData, "1");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[2].AmmoData, "2");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[3].AmmoData, "3");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[4].AmmoData, "4");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[5].AmmoData, "5");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[6].AmmoData, "6");
-        ApplyAmmoChangesToTier(Dataloader.AllTierDataClean.Tiers[7].AmmoData, "7");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[1].ChancesData, "1");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[2].ChancesData, "2");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[3].ChancesData, "3");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[4].ChancesData, "4");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[5].ChancesData, "5");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[6].ChancesData, "6");
-        ApplyChancesChangesToTier(Dataloader.AllTierDataClean.Tiers[7].ChancesData, "7");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[1].AppearanceData, "1");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[2].AppearanceData, "2");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[3].AppearanceData, "3");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[4].AppearanceData, "4");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[5].AppearanceData, "5");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[6].AppearanceData, "6");
-        ApplyAppearanceChangesToTier(Dataloader.AllTierDataClean.Tiers[7].AppearanceData, "7");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[1].EquipmentData, "1");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[2].EquipmentData, "2");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[3].EquipmentData, "3");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[4].EquipmentData, "4");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[5].EquipmentData, "5");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[6].EquipmentData, "6");
+        ApplyEquipmentChangesToTier(DataLoader.AllTierDataClean.Tiers[7].EquipmentData, "7");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[1].AmmoData, "1");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[2].AmmoData, "2");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[3].AmmoData, "3");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[4].AmmoData, "4");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[5].AmmoData, "5");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[6].AmmoData, "6");
+        ApplyAmmoChangesToTier(DataLoader.AllTierDataClean.Tiers[7].AmmoData, "7");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[1].ChancesData, "1");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[2].ChancesData, "2");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[3].ChancesData, "3");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[4].ChancesData, "4");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[5].ChancesData, "5");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[6].ChancesData, "6");
+        ApplyChancesChangesToTier(DataLoader.AllTierDataClean.Tiers[7].ChancesData, "7");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[1].AppearanceData, "1");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[2].AppearanceData, "2");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[3].AppearanceData, "3");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[4].AppearanceData, "4");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[5].AppearanceData, "5");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[6].AppearanceData, "6");
+        ApplyAppearanceChangesToTier(DataLoader.AllTierDataClean.Tiers[7].AppearanceData, "7");
     }
 
     /// <summary>

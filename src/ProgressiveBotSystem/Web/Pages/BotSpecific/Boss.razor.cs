@@ -461,7 +461,7 @@ public class Boss : ComponentBase
    }
    #endregion
 
-   #region Reroll Ammnunition
+   #region Reroll Ammunition
 
    /// <summary>
    /// Reroll and topload exclude each other. Setting one forces the other's Enable to the opposite
@@ -523,7 +523,7 @@ public class Boss : ComponentBase
    }
    #endregion
 
-   #region Topload Ammnunition
+   #region Topload Ammunition
 
    private bool BossWeaponToploadEnabled
    {
